@@ -1,0 +1,44 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Text;
+using System.Threading;
+
+namespace Tests
+{
+    /// <summary>
+    /// Runs stubs/meter.py, the stand-in meter, holding the given registers ("address value" per
+    /// line) on a pseudo-terminal linked at Port, and Modbus TCP on TcpPort when one is given.
+    /// </summary>
+    public sealed class Meter : IDisposable
+    {
+        readonly Process process;
+        readonly StringBuilder log = new StringBuilder();
+        public readonly string Port = "/tmp/ttyMeter-" + Guid.NewGuid().ToString("N");
+
+        public Meter(string registers, int address = 1, int tcpPort = 0)
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "stubs", "meter.py"))) dir = Path.GetDirectoryName(dir);
+            string data = Path.GetTempFileName();
+            File.WriteAllText(data, registers);
+            string args = $"\"{Path.Combine(dir, "stubs", "meter.py")}\" --link {Port} --data {data} --address {address}";
+            if (tcpPort > 0) args += " --tcp " + tcpPort;
+            process = new Process { StartInfo = new ProcessStartInfo("python3", args) { UseShellExecute = false, RedirectStandardOutput = true } };
+            process.OutputDataReceived += (s, e) => { lock (log) log.AppendLine(e.Data); };
+            process.Start();
+            process.BeginOutputReadLine();
+            for (int i = 0; i < 100 && !Log.Contains(" on "); i++) Thread.Sleep(50);
+        }
+
+        /// <summary>What the meter printed so far: each frame it got (RX) and sent (TX), in hex.</summary>
+        public string Log { get { lock (log) return log.ToString(); } }
+
+        public void Dispose()
+        {
+            process.Kill();
+            process.WaitForExit();
+            File.Delete(Port);
+        }
+    }
+}
