@@ -43,7 +43,7 @@ namespace multiple_meter
         /// <summary>
         /// Read only by the ADL200 loop, which returns for good the first time it finds this false.
         /// </summary>
-        private bool _readalltime = false;
+        private bool _readalltime = true;
         
         public bool Readalltime
         {
@@ -225,9 +225,14 @@ namespace multiple_meter
             // object.
             threadR.Start();
         }
+        /// <summary>
+        /// Ends the polling thread for good: the loops have no exit of their own, so it is aborted
+        /// and waited for.
+        /// </summary>
         public void Thread_stop()
         {
-
+            threadR.Abort();
+            threadR.Join();
         }
         /// <summary>
         /// All Open variants act on the one mb that the polling thread reads through. Only the
