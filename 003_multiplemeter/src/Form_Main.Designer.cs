@@ -307,6 +307,7 @@ namespace multiple_meter
             // 
             // view
             // 
+            this.view.Font = new System.Drawing.Font("Courier New", 9F);
             this.view.HorizontalScrollbar = true;
             this.view.Location = new System.Drawing.Point(12, 100);
             this.view.Name = "view";

@@ -43,6 +43,7 @@ namespace multiple_meter
             foreach (string name in buffers)
                 view.Items.Add(name + ":");
             thread = new Thread_auto(Meter_style);
+            page.SelectedIndex = 0;
         }
 
         private bool IsAmc
@@ -138,6 +139,7 @@ namespace multiple_meter
             tcpLink.TCPIsSingleSet = paused.Enabled;
             tcp = tcpLink;
             connect.Enabled = false;
+            rawMode.Enabled = false;
             status.Text = "Modbus TCP " + ip.Text + ":" + tcpPort.Text;
         }
 
