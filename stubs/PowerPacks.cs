@@ -52,6 +52,17 @@ namespace Microsoft.VisualBasic.PowerPacks
             Shapes = new ShapeCollection(this);
         }
 
+        // Shapes follow the form's automatic scaling, as the controls beside them do.
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+            base.ScaleControl(factor, specified);
+            foreach (Shape s in Shapes)
+            {
+                s.Location = new Point((int)(s.Location.X * factor.Width), (int)(s.Location.Y * factor.Height));
+                s.Size = new Size((int)(s.Size.Width * factor.Width), (int)(s.Size.Height * factor.Height));
+            }
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);

@@ -1,0 +1,431 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using _645ClearE;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// 002_645ClearE: each job clicked through Form1's own handlers against the stand-in meter.
+    /// The message boxes a click opens are closed as they come and their texts collected.
+    /// </summary>
+    public class App002Tests
+    {
+        sealed class App : IDisposable
+        {
+            const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+            public readonly Meter Meter;
+            public readonly Form1 Form = new Form1();
+
+            public App(string registers, int address = 1)
+            {
+                Meter = new Meter(registers, address);
+                Form.Show();
+                Get<TextBox>("textBox1").Text = "1";
+                Click("串口设置ToolStripMenuItem_Click", dialog =>
+                {
+                    ((PortSetting)dialog).textBoxPort.Text = Meter.Port;
+                    ((PortSetting)dialog).buttonOK.PerformClick();
+                });
+            }
+
+            public T Get<T>(string name) { return (T)typeof(Form1).GetField(name, Private).GetValue(Form); }
+
+            public string Text(string name) { return Get<Control>(name).Text; }
+
+            public void Select(string name, int index) { Get<ComboBox>(name).SelectedIndex = index; }
+
+            /// <summary>Calls a handler; answer handles any dialog other than a message box.</summary>
+            public List<string> Click(string handler, Action<Form> answer = null)
+            {
+                return Do(() => typeof(Form1).GetMethod(handler, Private).Invoke(Form, new object[] { Form, EventArgs.Empty }), answer);
+            }
+
+            public List<string> Do(Action action, Action<Form> answer = null)
+            {
+                var said = new List<string>();
+                var timer = new Timer { Interval = 20 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != Form && f.Visible).ToList())
+                    {
+                        var text = f.GetType().GetField("msgbox_text", Private);
+                        if (text != null)
+                        {
+                            said.Add((string)text.GetValue(f));
+                            f.Close();
+                        }
+                        else if (answer != null)
+                            answer(f);
+                    }
+                };
+                timer.Start();
+                try { action(); }
+                finally { timer.Dispose(); }
+                return said;
+            }
+
+            public void Dispose()
+            {
+                Form.Close();
+                Form.Dispose();
+                Meter.Dispose();
+            }
+        }
+
+        [Fact]
+        public void SerialSettingsOpenAndClose()
+        {
+            using (var app = new App(""))
+            {
+                Assert.True(Modbus.sp.IsOpen);
+                Assert.Equal(app.Meter.Port, Modbus.sp.PortName);
+                Assert.Contains(app.Meter.Port, app.Get<ToolStripStatusLabel>("toolStripStatusPort").Text);
+                app.Click("button6_Click");
+                Assert.False(Modbus.sp.IsOpen);
+                Assert.Equal("串口：未打开", app.Get<ToolStripStatusLabel>("toolStripStatusPort").Text);
+            }
+        }
+
+        [Fact]
+        public void MonitoringFillsThePanelAndKeepsPolling()
+        {
+            // U 220.1 V, I 10.50 A, Pa -100 W, PF total 0.981, EP total 70000.00 kWh
+            using (var app = new App("0x100 2201\n0x103 1050\n0x106 0xFF9C\n0x115 981\n0x11C 0x6A\n0x11D 0xCFC0\n"))
+            {
+                Assert.Empty(app.Click("button3_Click"));
+                Assert.Equal("220.1", app.Text("textBoxUa"));
+                Assert.Equal("10.50", app.Text("textBoxIa"));
+                Assert.Equal("-100", app.Text("textBoxPa"));
+                Assert.Equal("0.981", app.Text("textBoxPF"));
+                Assert.Equal("70000.00", app.Text("textBoxEP"));
+                Assert.True(app.Get<Timer>("timer1").Enabled);
+            }
+        }
+
+        [Fact]
+        public void ScreenSwitchesBetweenAew100AndAew110()
+        {
+            using (var app = new App(""))
+            {
+                Assert.Equal(new[] { "调试AEW110！" }, app.Click("buttonChangeCfg_Click"));
+                Assert.False(Parameters.IsAew100);
+                Assert.True(app.Get<Button>("buttonReadType").Enabled);
+                Assert.Equal(new[] { "调试AEW100！" }, app.Click("buttonChangeCfg_Click"));
+                Assert.Equal("当前调试AEW100", app.Text("label17"));
+            }
+        }
+
+        [Fact]
+        public void BroadcastReadsTheAddressOfEachModel()
+        {
+            using (var app = new App("0 7\n0x9000 8\n", address: 7))
+            {
+                app.Click("广播读AEW100地址_Click");
+                Assert.Equal("7", app.Text("textBox1"));
+                app.Click("广播读AEW110地址_Click");
+                Assert.Equal("8", app.Text("textBoxAddrToSet"));
+            }
+        }
+
+        [Fact]
+        public void AddressAndBaudReadAndSetOnBothModels()
+        {
+            using (var app = new App("0 1\n1 4\n0x9000 1\n0x9001 2\n"))
+            {
+                Assert.Equal(new[] { "读取成功！" }, app.Click("buttonReadAddr_Click"));
+                Assert.Equal(3, app.Get<ComboBox>("comboBoxBaudToSet").SelectedIndex);
+                app.Select("comboBoxBaudToSet", 5);
+                Assert.Equal(new[] { "设置成功！" }, app.Click("buttonSetAddr_Click"));
+                Assert.Contains("RX 01 10 00 00 00 02 04 00 01 00 06", app.Meter.Log);
+                app.Click("buttonChangeCfg_Click");
+                app.Click("buttonReadAddr_Click");
+                Assert.Equal(1, app.Get<ComboBox>("comboBoxBaudToSet").SelectedIndex);
+            }
+        }
+
+        [Fact]
+        public void RadioParametersSetAndReadBackOnBothTabs()
+        {
+            using (var app = new App(""))
+            {
+                app.Select("comboBoxChips", 2);
+                app.Select("comboBoxChnl", 5);
+                Assert.Equal(new[] { "无线设置成功！" }, app.Click("buttonSetZM_Click"));
+                app.Select("comboBoxChips", 0);
+                app.Select("comboBoxChnl", 0);
+                Assert.Equal(new[] { "读取成功！" }, app.Click("buttonReadZM_Click"));
+                Assert.Equal("8", app.Text("comboBoxChips"));
+                Assert.Equal(5, app.Get<ComboBox>("comboBoxChnl").SelectedIndex);
+                // the repeater tab reads the same registers with its own frame
+                app.Click("button4_Click");
+                Assert.Equal("8", app.Text("扩频因子"));
+                Assert.Equal(5, app.Get<ComboBox>("主站频道").SelectedIndex);
+            }
+        }
+
+        [Fact]
+        public void SetOnlyCommandsSendTheirFrames()
+        {
+            using (var app = new App(""))
+            {
+                app.Select("comboBoxCurrentScale", 3);
+                Assert.Equal(new[] { "设置成功！" }, app.Click("buttonCurrentScale_Click"));
+                Assert.Contains("RX 01 10 00 02 00 01 02 00 02", app.Meter.Log);
+                app.Select("comboBoxClearData", 2);
+                Assert.Equal(new[] { "数据清零成功！" }, app.Click("buttonClearData_Click"));
+                Assert.Contains("RX 01 10 00 03 00 01 02 00 02", app.Meter.Log);
+                Assert.Equal(new[] { "设置成功！" }, app.Click("buttonCorrectTime_Click"));
+                Assert.Contains($"RX 01 10 00 04 00 03 06 {DateTime.Now.Year % 100:x2} {DateTime.Now.Month:x2} {DateTime.Now.Day:x2}", app.Meter.Log);
+                Assert.Equal(new[] { "初始化成功！" }, app.Click("buttonInit_Click"));
+                Assert.Contains("RX 01 10 00 0d 00 01 02 00 01", app.Meter.Log);
+            }
+        }
+
+        [Fact]
+        public void GainAndPhaseCalibrationNeedUnIbEc()
+        {
+            using (var app = new App(""))
+            {
+                Assert.Equal(new[] { "请选择Un、Ib、Ec！" }, app.Click("buttonCorrect1_Click"));
+                app.Select("comboBoxUn", 2);
+                app.Select("comboBoxCurrentScale", 0); // presets Ib 20, Ec 400
+                Assert.Equal(new[] { "增益校准成功！" }, app.Click("buttonCorrect1_Click"));
+                Assert.Contains("RX 01 10 00 0e 00 03 06 00 dc 00 14 01 90", app.Meter.Log);
+                Assert.Equal(new[] { "相位校准成功！" }, app.Click("buttonCorrect2_Click"));
+                Assert.Contains("RX 01 10 00 11 00 03 06 00 dc 00 14 01 90", app.Meter.Log);
+            }
+        }
+
+        [Fact]
+        public void WiringTypeAndRogowskiCoilShareRegister9()
+        {
+            using (var app = new App("9 0x0100\n"))
+            {
+                Assert.Equal(new[] { "读取成功！" }, app.Click("buttonReadPL_Click"));
+                Assert.Equal("3P3L", app.Text("comboBoxPL"));
+                Assert.Equal(new[] { "设置成功！" }, app.Do(() => app.Get<CheckBox>("rogowskicheckBox").Checked = true));
+                Assert.Contains("RX 01 10 00 09 00 01 02 01 01", app.Meter.Log);
+                app.Select("comboBoxPL", 0);
+                Assert.Equal(new[] { "设置成功！" }, app.Click("buttonSetPL_Click"));
+                app.Select("comboBoxPL", 1);
+                app.Click("buttonReadPL_Click");
+                Assert.Equal(0, app.Get<ComboBox>("comboBoxPL").SelectedIndex);
+            }
+        }
+
+        [Fact]
+        public void WorkModeReadAndSet()
+        {
+            using (var app = new App("0x9004 3\n"))
+            {
+                app.Click("buttonChangeCfg_Click");
+                Assert.Equal(new[] { "读取成功！" }, app.Click("buttonReadType_Click"));
+                Assert.Equal("从站", app.Text("comboBoxWorkType"));
+                app.Select("comboBoxWorkType", 0);
+                Assert.Equal(new[] { "设置成功！" }, app.Click("buttonSetType_Click"));
+                app.Select("comboBoxWorkType", 1);
+                app.Click("buttonReadType_Click");
+                Assert.Equal(0, app.Get<ComboBox>("comboBoxWorkType").SelectedIndex);
+            }
+        }
+
+        [Fact]
+        public void MeterNumberSetIsPaddedAndReadBack()
+        {
+            using (var app = new App(""))
+            {
+                app.Get<TextBox>("textBoxMeterID").Text = "12345678";
+                Assert.Equal(new[] { "设置成功！" }, app.Click("buttonSetMeterID_Click"));
+                app.Get<TextBox>("textBoxMeterID").Text = "";
+                Assert.Equal(new[] { "读取成功！" }, app.Click("buttonReadMeterID_Click"));
+                Assert.Equal("000012345678", app.Text("textBoxMeterID"));
+            }
+        }
+
+        [Fact]
+        public void ParityAndStopBitsOnBothModels()
+        {
+            using (var app = new App("0x9005 2\n0x9006 1\n"))
+            {
+                app.Select("comboBoxParity", 1);
+                app.Select("comboBoxStopBytes", 1);
+                Assert.Equal(new[] { "设置成功！" }, app.Click("buttonSetCheckOut_Click"));
+                Assert.Contains("RX 01 10 00 07 00 01 02 01 01", app.Meter.Log);
+                app.Click("buttonChangeCfg_Click");
+                Assert.Equal(new[] { "读取成功！" }, app.Click("buttonReadCheckOut_Click"));
+                Assert.Equal("O", app.Text("comboBoxParity"));
+                Assert.Equal("2", app.Text("comboBoxStopBytes"));
+            }
+        }
+
+        [Fact]
+        public void TemperaturesEnableAndSoftwareVersion()
+        {
+            using (var app = new App("0xA 253\n0xB 0xFF38\n8 2\n0xFF00 100\n0xFF02 111\n"))
+            {
+                Assert.Equal(new[] { "读取成功！" }, app.Click("buttonReadSoft_Click"));
+                Assert.Equal("25.3", app.Text("textBox_TmpA"));
+                Assert.Equal("-20.0", app.Text("textBox_TmpB"));
+                app.Click("button_ReadTmpEN_Click");
+                Assert.Equal(2, app.Get<ComboBox>("comboBox_TmpEN").SelectedIndex);
+                app.Select("comboBox_TmpEN", 1);
+                Assert.Equal(new[] { "设置成功！" }, app.Click("button_SetTmpEN_Click"));
+                Assert.Contains("RX 01 10 00 08 00 01 02 00 01", app.Meter.Log);
+                Assert.Equal(new[] { "读取成功！" }, app.Click("buttonReadSoftVer_Click"));
+                Assert.Equal("100", app.Text("textBox_SoftID"));
+                Assert.Equal("V1.11", app.Text("textBox_SoftVer"));
+            }
+        }
+
+        [Fact]
+        public void SerialNumberSetAndReadBack()
+        {
+            using (var app = new App(""))
+            {
+                app.Get<TextBox>("序列号BCD").Text = "AEW100-2024001";
+                Assert.Equal(new[] { "设置成功！" }, app.Click("设置序列号_Click"));
+                app.Get<TextBox>("序列号BCD").Text = "";
+                Assert.Equal(new[] { "读取成功！" }, app.Click("读取序列号_Click"));
+                Assert.Equal("AEW100-2024001", app.Text("序列号BCD"));
+            }
+        }
+
+        [Fact]
+        public void TimeSchedulesAndZonesSetAndReadBack()
+        {
+            using (var app = new App(""))
+            {
+                foreach (var s in new[] { "S1", "S2" })
+                {
+                    for (int i = 1; i <= 14; i++)
+                    {
+                        app.Select($"comboBoxCharge{i}_{s}", i % 5);
+                        app.Get<TextBox>($"textBoxHour{i}_{s}").Text = (i + (s == "S2" ? 5 : 0)).ToString();
+                        app.Get<TextBox>($"textBoxMinute{i}_{s}").Text = "30";
+                    }
+                    Assert.Equal(new[] { "时段表设置成功！" }, app.Click($"buttonSetSched{s[1]}_Click"));
+                    app.Get<TextBox>($"textBoxHour14_{s}").Text = "";
+                }
+                app.Click("buttonReadSched1_Click");
+                app.Click("buttonReadSched2_Click");
+                Assert.Equal("14", app.Text("textBoxHour14_S1"));
+                Assert.Equal("19", app.Text("textBoxHour14_S2"));
+                Assert.Equal("峰", app.Text("comboBoxCharge2_S2"));
+                for (int i = 1; i <= 4; i++)
+                {
+                    app.Select($"comboBoxschedu{i}", i % 3);
+                    app.Get<TextBox>($"textBoxDay{i}").Text = i.ToString();
+                    app.Get<TextBox>($"textBoxMonth{i}").Text = (3 * i).ToString();
+                }
+                Assert.Equal(new[] { "设置时区表成功！" }, app.Click("buttonSetTimeZone_Click"));
+                app.Get<TextBox>("textBoxMonth4").Text = "";
+                Assert.Equal(new[] { "读取时区表成功！" }, app.Click("buttonReadTimeZone_Click"));
+                Assert.Equal("12", app.Text("textBoxMonth4"));
+                Assert.Equal("时段表2", app.Text("comboBoxschedu2"));
+            }
+        }
+
+        [Fact]
+        public void TariffEnergyRead()
+        {
+            // the first total (EP_F1) 123.45 and the last (EQE_F4) 0.07
+            using (var app = new App("0x300 0\n0x301 12345\n0x327 7\n"))
+            {
+                Assert.Equal(new[] { "读取成功！" }, app.Click("buttonReadTariffE_Click"));
+                Assert.Equal("123.45", app.Text("textBoxEP_F1"));
+                Assert.Equal("0.07", app.Text("textBoxEQE_F4"));
+            }
+        }
+
+        [Fact]
+        public void CalibrationParametersWrittenAndReadBackBehindTheCodeCheck()
+        {
+            using (var app = new App(""))
+            {
+                string[] boxes = { "Un", "Ib", "EC" };
+                foreach (var b in boxes)
+                    app.Get<TextBox>($"textBox{b}_Set").Text = "220";
+                string[] gains = { "UgainA", "UgainB", "UgainC", "IgainA", "IgainB", "IgainC", "IgainN", "PgainA",
+                    "PgainB", "PgainC", "PhA", "PhB", "PhC", "HFConst", "Pstart", "Istart" };
+                for (int i = 0; i < gains.Length; i++)
+                    app.Get<TextBox>("textBox" + gains[i]).Text = (4000000000u - (uint)i).ToString();
+                Assert.Equal(new[] { "设置成功！" }, app.Click("buttonSetCorrect_Click"));
+                app.Get<TextBox>("textBoxIstart").Text = "";
+                Assert.Equal(new[] { "读取成功！" }, app.Click("buttonReadCorrect_Click"));
+                Assert.Equal("3999999985", app.Text("textBoxIstart"));
+                Assert.Equal("4000000000", app.Text("textBoxUgainA"));
+                Assert.Equal("220", app.Text("textBoxEC_Set"));
+            }
+        }
+
+        [Fact]
+        public void RepeaterSwitchTimeoutRadioAndTransparentMode()
+        {
+            using (var app = new App("0x9004 1\n"))
+            {
+                app.Select("开关状态", 0);
+                Assert.Equal(new[] { "设置成功！" }, app.Click("button2_Click"));
+                app.Select("开关状态", 1);
+                Assert.Equal(new[] { "读取成功！" }, app.Click("button1_Click"));
+                Assert.Equal("开", app.Text("开关状态"));
+                app.Get<TextBox>("超时时间").Text = "1500";
+                app.Select("扩频因子", 3);
+                app.Select("主站频道", 2);
+                app.Select("从站频道", 4);
+                Assert.Equal(new[] { "设置成功！" }, app.Click("button5_Click"));
+                app.Get<TextBox>("超时时间").Text = "";
+                app.Click("button8_Click");
+                Assert.Equal("1500", app.Text("超时时间"));
+                app.Click("button4_Click");
+                Assert.Equal(4, app.Get<ComboBox>("从站频道").SelectedIndex);
+                app.Get<TextBox>("超时时间").Text = "90";
+                Assert.Equal(new[] { "设置成功！" }, app.Click("button7_Click"));
+                Assert.Contains("RX 01 10 90 09 00 01 02 00 09", app.Meter.Log);
+                app.Get<CheckBox>("全透传模式check").Checked = true;
+                Assert.Equal(new[] { "设置成功！" }, app.Click("全透传模式设置_Click"));
+                app.Get<CheckBox>("全透传模式check").Checked = false;
+                Assert.Equal(new[] { "读取成功！" }, app.Click("全透传模式读取_Click"));
+                Assert.True(app.Get<CheckBox>("全透传模式check").Checked);
+            }
+        }
+
+        [Fact]
+        public void BadAddressOrBadInputSendsNothing()
+        {
+            using (var app = new App(""))
+            {
+                foreach (var addr in new[] { "", "0", "248" })
+                {
+                    app.Get<TextBox>("textBox1").Text = addr;
+                    Assert.Equal(new[] { "请输入正确的地址(1-247)！" }, app.Click("buttonReadAddr_Click"));
+                }
+                app.Get<TextBox>("textBox1").Text = "1";
+                app.Get<TextBox>("textBoxMeterID").Text = "12a4";
+                Assert.Equal(new[] { "请确认输入的表号不包含其他字符！" }, app.Click("buttonSetMeterID_Click"));
+                app.Get<TextBox>("序列号BCD").Text = "SHORT";
+                Assert.Equal(new[] { "不足14位，请输入完整序列号！" }, app.Click("设置序列号_Click"));
+                app.Get<TextBox>("textBoxAddrToSet").Text = "300";
+                Assert.Equal(new[] { "地址范围为1-247！" }, app.Click("buttonSetAddr_Click"));
+                Assert.DoesNotContain("RX", app.Meter.Log);
+            }
+        }
+
+        [Fact]
+        public void SilentMeterStopsPollingAndPutsTheLampsOut()
+        {
+            using (var app = new App("", address: 2))
+            {
+                var said = app.Click("button3_Click");
+                Assert.Single(said);
+                Assert.EndsWith(" 请确定串口及地址设置！", said[0]);
+                Assert.False(app.Get<Timer>("timer1").Enabled);
+                Assert.Equal(System.Drawing.SystemColors.ButtonFace,
+                    app.Get<Microsoft.VisualBasic.PowerPacks.OvalShape>("ovalShapeRead").FillColor);
+            }
+        }
+    }
+}
