@@ -58,8 +58,10 @@ namespace Microsoft.VisualBasic.PowerPacks
             base.ScaleControl(factor, specified);
             foreach (Shape s in Shapes)
             {
-                s.Location = new Point((int)(s.Location.X * factor.Width), (int)(s.Location.Y * factor.Height));
-                s.Size = new Size((int)(s.Size.Width * factor.Width), (int)(s.Size.Height * factor.Height));
+                if ((specified & BoundsSpecified.Location) != 0)
+                    s.Location = new Point((int)(s.Location.X * factor.Width), (int)(s.Location.Y * factor.Height));
+                if ((specified & BoundsSpecified.Size) != 0)
+                    s.Size = new Size((int)(s.Size.Width * factor.Width), (int)(s.Size.Height * factor.Height));
             }
         }
 
