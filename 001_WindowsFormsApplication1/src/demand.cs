@@ -79,10 +79,11 @@ namespace WindowsFormsApplication1
             string[] WeekName24 = new string[] { };
             string[] WeekName25 = new string[] { };
             string[] WeekName26 = new string[] { };
+            string[] WeekName27 = new string[] { };
             // Passing an empty string[] to Rows.Add adds one blank row with no cell values,
             // through array covariance to object[]. The count of arrays decides how many rows
             // exist before the labels are written by index.
-            foreach (string[] weekname in new string[][] { WeekName, WeekName1, WeekName2, WeekName3, WeekName4, WeekName5, WeekName6, WeekName7, WeekName8, WeekName9, WeekName10, WeekName11, WeekName12, WeekName13, WeekName14, WeekName15, WeekName16, WeekName17, WeekName18, WeekName19, WeekName20, WeekName21, WeekName22, WeekName23, WeekName24, WeekName25, WeekName26 })
+            foreach (string[] weekname in new string[][] { WeekName, WeekName1, WeekName2, WeekName3, WeekName4, WeekName5, WeekName6, WeekName7, WeekName8, WeekName9, WeekName10, WeekName11, WeekName12, WeekName13, WeekName14, WeekName15, WeekName16, WeekName17, WeekName18, WeekName19, WeekName20, WeekName21, WeekName22, WeekName23, WeekName24, WeekName25, WeekName26, WeekName27 })
             {
                     this.dataGridView6.Rows.Add(weekname);
             }
@@ -651,9 +652,9 @@ namespace WindowsFormsApplication1
             str5 = (buffer[jjjj + 67] >> 8).ToString();
             str6 = (buffer[jjjj + 67] & 0xff).ToString();
             dataGridView6.Rows[index++].Cells[4].Value = str1 + "/" + str2 + "/" + str3 + "   " + str4 + ":" + str5 + ":" + str6;
-            // Its length has to stay at 2 x 28 = 56, one register pair per grid row. A shorter
-            // array throws IndexOutOfRangeException on the last rows.
-            UInt16[] buffer1 = new UInt16[56];
+            // The present demand block: its length has to stay at 2 x 28 = 56, one register pair
+            // per grid row. A shorter array throws IndexOutOfRangeException on the last rows.
+            UInt16[] buffer1 = _Thread_R.buffer_read_4;
             //索引
             index = 0;
             buffer = _Thread_R.buffer_read_4;
