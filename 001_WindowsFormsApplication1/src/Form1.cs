@@ -160,26 +160,33 @@ namespace WindowsFormsApplication1
             label5.Text = mb.WriteNbr1(DeviceAddr, ref values) ? "写入成功" : mb.SpStatus;
         }
 
-        // The other windows open their own link, so this window's is closed first.
         private void button7_Click(object sender, EventArgs e)
         {
-            CloseLink();
-            Settings();
-            new demand().Show();
+            ShowChild(new demand());
         }
 
         private void button8_Click(object sender, EventArgs e)
         {
-            CloseLink();
-            Settings();
-            new extremum_time().Show();
+            ShowChild(new extremum_time());
         }
 
         private void button9_Click(object sender, EventArgs e)
         {
+            ShowChild(new tmp_open_close_ele());
+        }
+
+        /// <summary>
+        /// The other windows open their own link on the port, so this window's is closed first,
+        /// and this window waits, disabled, until the other one closes.
+        /// </summary>
+        private void ShowChild(Form f)
+        {
             CloseLink();
             Settings();
-            new tmp_open_close_ele().Show();
+            label5.Text = "";
+            Enabled = false;
+            f.FormClosed += delegate { Enabled = true; };
+            f.Show();
         }
 
         // Shows the chosen poller's buffers, one block a line, as the poller holds them.

@@ -97,13 +97,16 @@ private string portname;
 }
 	
 	void tmp_open_close_ele_num(){
-		// When a read fails, the table keeps the last values shown and the loop tries again.
-		while(true){
+		// When a read fails, the table keeps the last values shown and the loop tries again,
+		// until the window is gone (its port is closed then, and every read would fail at once).
+		while(!IsDisposed){
 			ushort[] data=new ushort[68];
 			// One read fetches 68 registers from 0x17A0. Each module has 18 analog values (12
 			// temperatures, 4 leakages, inner temperature, humidity), so 2 × 18 = 36, plus 2 × 16
 			// DI/DO = 32, for 68 in total.
 			if (mb.Read(DeviceAddr,0x17A0,(ushort)data.Length, ref data)){
+				// The grid belongs to the window's thread: it is filled there (Mono fails otherwise).
+				Invoke((MethodInvoker)delegate{
 				int index=0x00;int i=0x00;
 				// The cast to short makes raw values above 0x7FFF negative, and the division gives
 				// one decimal. For example, 253 shows as "25.3℃" and 0xFFF6 shows as "-1.0℃".
@@ -122,6 +125,7 @@ private string portname;
 					// registers 52 to 67 fill the same rows for module 2.
 					for(i=18;i<34;i++){dataGridView8.Rows[i].Cells[1].Value =((short)data[index++]).ToString();}
 				for(i=18;i<34;i++){dataGridView8.Rows[i].Cells[2].Value =((short)data[index++]).ToString();}
+				});
 			}
 		}
 	}
