@@ -18,7 +18,7 @@ namespace WindowsFormsApplication1
         public static byte DeviceAddr;
         public static int Paritynum;
 
-        //实例化ADW200驱动类
+        // The pollers, each with its own Modbus link.
         Thread_R _Thread_R = new Thread_R();
         Thread_D _Thread_D = new Thread_D();
         Thread_H _Thread_H = new Thread_H();
