@@ -37,7 +37,8 @@ namespace System.IO.Ports
             public short revents;
         }
 
-        const int O_RDWR = 2, O_NOCTTY = 0x100, POLLIN = 1;
+        // Non-blocking, so that a reader that loses a race for the bytes never blocks Close.
+        const int O_RDWR = 2, O_NOCTTY = 0x100, O_NONBLOCK = 0x800, POLLIN = 1;
 
         int fd = -1;
         Thread reader;
@@ -57,7 +58,7 @@ namespace System.IO.Ports
         public void Open()
         {
             if (IsOpen) throw new InvalidOperationException("The port is already open.");
-            int handle = open(PortName, O_RDWR | O_NOCTTY);
+            int handle = open(PortName, O_RDWR | O_NOCTTY | O_NONBLOCK);
             if (handle < 0) throw new IOException("The port '" + PortName + "' does not exist.");
             fd = handle;
             reader = new Thread(ReadLoop) { IsBackground = true };
