@@ -231,6 +231,31 @@ namespace Tests
             }
         }
 
+        // A second click starts no second read loop: two would glue their requests on the one link.
+        [Fact]
+        public void TemperatureWindow_SecondClickKeepsOneLoopThatFollowsTheMeter()
+        {
+            Meter meter = new Meter("", tcpPort: 5052);
+            Form1 f = Main(meter);
+            tmp_open_close_ele t = Child<tmp_open_close_ele>(f, "button9");
+            try
+            {
+                Click(t, "button24");
+                Click(t, "button24");
+                Until(() => false, 1000);
+                meter.Set(0x17A0, 300);
+                Assert.True(Until(() => Cell(t, "dataGridView8", 0, 1) == "30.0℃"));
+                Assert.All(meter.Log.Split('\n').Where(l => l.StartsWith("RX")), l => Assert.Equal("RX 01 03 17 a0 00 44 40 6f", l));
+            }
+            finally
+            {
+                meter.Dispose();
+                Until(() => false, 1000);
+                t.Close();
+                Done(f);
+            }
+        }
+
         [Fact]
         public void OnlyOneLinkTalks_SwitchingPollersAndOpeningAWindowCloseThePreviousOne()
         {
@@ -249,6 +274,34 @@ namespace Tests
                 Until(() => false, 600);
                 Assert.Equal(dPolls, Count(meter, "RX 01 03 01 ") + Count(meter, "RX 01 03 02 "));
                 d.Close();
+                Done(f);
+            }
+        }
+
+        // Each typing mistake is told in label5 and sends nothing; a bad 校准值 leaves Thread_R polling.
+        [Fact]
+        public void BadFields_AreReportedAndTheWindowGoesOn()
+        {
+            using (Meter meter = new Meter("112 9\n"))
+            {
+                Form1 f = Main(meter, "");
+                Click(f, "button1");
+                Assert.Equal("地址错误", Text(f, "label5"));
+                Get<TextBox>(f, "textBox6").Text = "1";
+                string[] fields = { "textBox3", "textBox3", "textBox7", "textBox4" };
+                string[] typed = { "12 abc", "", "300", "0g" };
+                string[] buttons = { "button3", "button3", "button4", "button6" };
+                string[] said = { "寄存器或数据错误", "没有要写入的数据", "校准值错误", "编码错误" };
+                for (int i = 0; i < fields.Length; i++)
+                {
+                    Get<TextBox>(f, fields[i]).Text = typed[i];
+                    Click(f, buttons[i]);
+                    Assert.Equal(said[i], Text(f, "label5"));
+                }
+                Assert.DoesNotContain("RX", meter.Log);
+                Assert.True(f.Visible);
+                Click(f, "button1");
+                Assert.True(Until(() => Text(f, "textBox5").Contains("buffer_read_XH: 9 0 0 0 0 0 0")));
                 Done(f);
             }
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using Xunit;
@@ -18,12 +19,14 @@ namespace Tests
     {
         readonly Process process;
         readonly StringBuilder log = new StringBuilder();
+        readonly int tcpPort;
         public readonly string Port = "/tmp/ttyMeter-" + Guid.NewGuid().ToString("N");
 
         public Meter(string registers, int address = 1, int tcpPort = 0)
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(dir, "stubs", "meter.py"))) dir = Path.GetDirectoryName(dir);
+            this.tcpPort = tcpPort;
             string data = Path.GetTempFileName();
             File.WriteAllText(data, registers);
             string args = $"\"{Path.Combine(dir, "stubs", "meter.py")}\" --link {Port} --data {data} --address {address}";
@@ -37,6 +40,16 @@ namespace Tests
 
         /// <summary>What the meter printed so far: each frame it got (RX) and sent (TX), in hex.</summary>
         public string Log { get { lock (log) return log.ToString(); } }
+
+        /// <summary>Sets one register while the meter runs, over its Modbus TCP port (function 6).</summary>
+        public void Set(int address, int value)
+        {
+            using (TcpClient c = new TcpClient("127.0.0.1", tcpPort))
+            {
+                c.GetStream().Write(new byte[] { 0, 0, 0, 0, 0, 6, 1, 6, (byte)(address >> 8), (byte)address, (byte)(value >> 8), (byte)value }, 0, 12);
+                c.GetStream().Read(new byte[12], 0, 12);
+            }
+        }
 
         public void Dispose()
         {

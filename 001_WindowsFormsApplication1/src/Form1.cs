@@ -42,12 +42,15 @@ namespace WindowsFormsApplication1
             comboBox3.SelectedIndex = 0;
         }
 
-        private void Settings()
+        // False, with the reason in label5, when 地址 is not a station address.
+        private bool Settings()
         {
             portname = textBox1.Text;
             portbaudrate = int.Parse(comboBox1.Text);
             Paritynum = comboBox2.SelectedIndex;
-            DeviceAddr = byte.Parse(textBox6.Text);
+            if (byte.TryParse(textBox6.Text, out DeviceAddr)) return true;
+            label5.Text = "地址错误";
+            return false;
         }
 
         /// <summary>
@@ -72,12 +75,12 @@ namespace WindowsFormsApplication1
 
         /// <summary>
         /// Opens l's link with the settings above, after closing the one open before. A poller
-        /// opens with its polling paused.
+        /// opens with its polling paused. Bad settings leave the open link as it is.
         /// </summary>
         private bool OpenLink(object l)
         {
+            if (!Settings()) return false;
             CloseLink();
-            Settings();
             bool ok;
             if (l == mb) ok = mb.Open(portname, portbaudrate, Paritynum);
             else
@@ -109,11 +112,26 @@ namespace WindowsFormsApplication1
         private void button3_Click(object sender, EventArgs e)
         {
             object p = pollers[comboBox3.SelectedIndex];
-            if (!OpenLink(p)) return;
             string[] s = textBox3.Text.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
             ushort[] values = new ushort[s.Length];
-            for (int i = 0; i < s.Length; i++) values[i] = Number(s[i]);
-            bool ok = ((dynamic)p).mb_write(DeviceAddr, Number(textBox2.Text), (ushort)values.Length, values);
+            ushort start;
+            try
+            {
+                start = Number(textBox2.Text);
+                for (int i = 0; i < s.Length; i++) values[i] = Number(s[i]);
+            }
+            catch (Exception)
+            {
+                label5.Text = "寄存器或数据错误";
+                return;
+            }
+            if (s.Length == 0)
+            {
+                label5.Text = "没有要写入的数据";
+                return;
+            }
+            if (!OpenLink(p)) return;
+            bool ok = ((dynamic)p).mb_write(DeviceAddr, start, (ushort)values.Length, values);
             label5.Text = ok ? "写入成功" : "写入失败";
         }
 
@@ -125,10 +143,15 @@ namespace WindowsFormsApplication1
         //满度校准: ends Thread_R's loop, sends the calibration frame, then polls on a new thread
         private void button4_Click(object sender, EventArgs e)
         {
+            byte[] values = new byte[1];
+            if (!byte.TryParse(textBox7.Text, out values[0]))
+            {
+                label5.Text = "校准值错误";
+                return;
+            }
             if (!OpenLink(_Thread_R)) return;
             _Thread_R.Ismandujiaozhun = true;
             _Thread_R.ThreadR.Join();
-            byte[] values = { byte.Parse(textBox7.Text) };
             bool ok = _Thread_R.mb_write_JZ(DeviceAddr, ref values);
             label5.Text = ok ? "校准成功" : "校准失败";
             _Thread_R.Ismandujiaozhun = false;
@@ -153,10 +176,18 @@ namespace WindowsFormsApplication1
         //写编码: 16 bytes in hex (spaces ignored), missing ones are 0
         private void button6_Click(object sender, EventArgs e)
         {
-            if (!OpenLink(mb)) return;
             string hex = textBox4.Text.Replace(" ", "");
             byte[] values = new byte[16];
-            for (int i = 0; i < 16 && 2 * i + 1 < hex.Length; i++) values[i] = Convert.ToByte(hex.Substring(2 * i, 2), 16);
+            try
+            {
+                for (int i = 0; i < 16 && 2 * i + 1 < hex.Length; i++) values[i] = Convert.ToByte(hex.Substring(2 * i, 2), 16);
+            }
+            catch (Exception)
+            {
+                label5.Text = "编码错误";
+                return;
+            }
+            if (!OpenLink(mb)) return;
             label5.Text = mb.WriteNbr1(DeviceAddr, ref values) ? "写入成功" : mb.SpStatus;
         }
 
@@ -181,8 +212,8 @@ namespace WindowsFormsApplication1
         /// </summary>
         private void ShowChild(Form f)
         {
+            if (!Settings()) return;
             CloseLink();
-            Settings();
             label5.Text = "";
             Enabled = false;
             f.FormClosed += delegate { Enabled = true; };

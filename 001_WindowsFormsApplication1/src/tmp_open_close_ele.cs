@@ -131,7 +131,10 @@ private string portname;
 	}
 
 	private void button24_Click(object sender, System.EventArgs e){
-		// Each click starts another thread running the read loop.
+		// The first click starts the read loop; it runs until the window is gone. One loop only:
+		// the link takes one request at a time.
+		if(tmp_open_close_ele_turn) return;
+		tmp_open_close_ele_turn=true;
 		System.Threading.Thread thread_2=new System.Threading.Thread(tmp_open_close_ele_num);
 		thread_2.Start();	//启动子线程
 	}
