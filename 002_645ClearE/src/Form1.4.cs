@@ -597,6 +597,7 @@ namespace _645ClearE
         private void GetWorkType()
         {
             Parameters.WorkType = (byte)(this.comboBoxWorkType.SelectedIndex);
+            Parameters.TransMode = (byte)(全透传模式check.Checked ? 0x02 : 0);
         }
 
         /// <summary>

@@ -743,6 +743,7 @@ namespace _645ClearE
         private void GetTmpPL()
         {
             Parameters.TmpPL = (Byte)this.comboBoxPL.SelectedIndex;
+            Parameters.Rogowski = (Byte)(rogowskicheckBox.Checked ? 0x01 : 0);
         }
 
         private void buttonSetPL_Click(object sender, EventArgs e)

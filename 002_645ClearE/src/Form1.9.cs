@@ -87,23 +87,25 @@ namespace _645ClearE
             return true;
         }
 
-        /// <summary>A set message: request of 9 + 2n bytes, 8-byte reply, text shown on success.</summary>
-        private void SetMessage(int type, int requestLength, string done)
+        /// <summary>
+        /// A set message: request of 9 + 2n bytes, 8-byte reply, text shown on success; true when
+        /// it landed.
+        /// </summary>
+        private bool SetMessage(int type, int requestLength, string done)
         {
             byte[] response = new byte[8];
             if (!Exchange(type, new byte[requestLength], response))
-                return;
+                return false;
             if (m.CheckResponse(response))
             {
                 if (Parameters.IsUse485)
                     timer1.Enabled = true;
                 IsConnected = true;
                 MessageBox.Show(done);
+                return true;
             }
-            else
-            {
-                MessageBox.Show("没有回复或校验错误！");
-            }
+            MessageBox.Show("没有回复或校验错误！");
+            return false;
         }
 
         #endregion
@@ -221,12 +223,13 @@ namespace _645ClearE
         /// <summary>
         /// Reads the monitoring registers (message 19) into groupBox2. Registers: Ua Ub Uc in
         /// 0.1 V, Ia Ib Ic in 0.01 A, then phases A, B, C and total of P (W) and Q (var), signed,
-        /// S (VA), PF in 0.001, signed, and EP in 0.01 kWh over two registers each.
+        /// S (VA), PF in 0.001, signed, EP in 0.01 kWh over two registers each, In in 0.01 A, the DI
+        /// state, then the meter's date and time (message 29's registers, a byte each).
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
             bool polling = timer1.Enabled;
-            byte[] response = new byte[65];
+            byte[] response = new byte[75];
             if (!Exchange(19, new byte[8], response))
                 return;
             IsConnected = m.CheckResponse(response);
@@ -237,8 +240,8 @@ namespace _645ClearE
                 return;
             }
             timer1.Enabled = polling;
-            int[] r = new int[30];
-            for (int i = 0; i < 30; i++)
+            int[] r = new int[35];
+            for (int i = 0; i < 35; i++)
                 r[i] = response[3 + 2 * i] << 8 | response[4 + 2 * i];
             Ua = r[0] / 10.0; Ub = r[1] / 10.0; Uc = r[2] / 10.0;
             Ia = r[3] / 100.0; Ib = r[4] / 100.0; Ic = r[5] / 100.0;
@@ -256,6 +259,11 @@ namespace _645ClearE
             TextBox[] ep = { textBoxEPa, textBoxEPb, textBoxEPc, textBoxEP };
             for (int i = 0; i < 4; i++)
                 ep[i].Text = ((r[22 + 2 * i] << 16 | r[23 + 2 * i]) / 100.0).ToString("f2");
+            textBoxIn.Text = (r[30] / 100.0).ToString("f2");
+            DI状态.Text = r[31].ToString();
+            TextBox[] time = { textBoxDate_Year, textBoxDate_Month, textBoxDate_Day, textBoxTime_Hour, textBoxTime_Minute, textBoxTime_Second };
+            for (int i = 0; i < 6; i++)
+                time[i].Text = response[67 + i].ToString();
         }
 
         #endregion
@@ -284,21 +292,8 @@ namespace _645ClearE
             }
             Parameters.AddrToSet = Convert.ToByte(textBoxAddrToSet.Text.Trim());
             Parameters.BaudToSet = (byte)(comboBoxBaudToSet.SelectedIndex + 1);
-            byte[] response = new byte[8];
-            if (!Exchange(27, new byte[13], response))
-                return;
-            if (m.CheckResponse(response))
-            {
-                if (Parameters.IsUse485)
-                    timer1.Enabled = true;
-                IsConnected = true;
+            if (SetMessage(27, 13, "设置成功！"))
                 textBox1.Text = textBoxAddrToSet.Text.Trim();
-                MessageBox.Show("设置成功！");
-            }
-            else
-            {
-                MessageBox.Show("没有回复或校验错误！");
-            }
         }
 
         private void buttonInit_Click(object sender, EventArgs e)

@@ -32,6 +32,8 @@ namespace _645ClearE
         public static bool IsUse485 = true;
         public static int MessageType;
         public static byte CurrentScale, WorkType, Parity, StopBytes, TmpEN, TmpPL;
+        /// <summary>The other halves of 0x9004 and 0x0009 as the screen shows them: transparent mode (bit 1), Rogowski coil.</summary>
+        public static byte TransMode, Rogowski;
         public static int ClearType;
         public static byte[] MeterIDToSet = new byte[6];
         /// <summary>Address and baud code (index + 1) that message 27 writes.</summary>
@@ -108,7 +110,7 @@ namespace _645ClearE
         /// </summary>
         static readonly Dictionary<int, int[]> Registers = new Dictionary<int, int[]>
         {
-            { 19, new[] { 0x0100, 30 } },               // monitoring: U, I, P, Q, S, PF, EP (Form1.9.cs)
+            { 19, new[] { 0x0100, 35 } },               // monitoring: U, I, P, Q, S, PF, EP, In, DI, date and time (Form1.9.cs)
             { 20, new[] { 0x000D, 1 } },                // initialise
             { 21, new[] { 0x000E, 3 } },                // gain calibration at PF 1.0: Un, Ib, Ec
             { 22, new[] { 0x0011, 3 } },                // phase calibration at PF 0.5: Un, Ib, Ec
@@ -118,11 +120,11 @@ namespace _645ClearE
             { 26, new[] { 0x0002, 1 } },                // current scale
             { 27, new[] { 0x0000, 2, 0x9000, 2 } },     // address, baud code (set)
             { 28, new[] { 0x0003, 1 } },                // clear data
-            { 29, new[] { 0x0004, 3 } },                // date and time: yy mm dd hh mm ss
+            { 29, new[] { 0x0120, 3 } },                // date and time: yy mm dd hh mm ss, the monitoring's last 3
             { 30, new[] { 0x9004, 1 } },                // work type (bit 0), transparent mode (bit 1)
             { 31, new[] { 0x9004, 1 } },
-            { 32, new[] { 0x0120, 35 } },               // calibration parameters
-            { 33, new[] { 0x0120, 35 } },
+            { 32, new[] { 0x0140, 35 } },               // calibration parameters
+            { 33, new[] { 0x0140, 35 } },
             { 34, new[] { 0x0200, 21 } },               // time schedule 1
             { 35, new[] { 0x0200, 21 } },
             { 36, new[] { 0x0220, 21 } },               // time schedule 2
@@ -193,7 +195,7 @@ namespace _645ClearE
                 case 27: return new byte[] { 0, Parameters.AddrToSet, 0, Parameters.BaudToSet };
                 case 28: return new byte[] { 0, (byte)Parameters.ClearType };
                 case 29: return new byte[] { (byte)(d.Year % 100), (byte)d.Month, (byte)d.Day, (byte)d.Hour, (byte)d.Minute, (byte)d.Second };
-                case 31: return new byte[] { 0, Parameters.WorkType };
+                case 31: return new byte[] { 0, (byte)(Parameters.WorkType | Parameters.TransMode) };
                 case 33:
                     byte[] b = new byte[70];
                     Array.Copy(Words(c.Un, c.Ib, c.Ec), b, 6);
@@ -215,7 +217,7 @@ namespace _645ClearE
                 case 44: return length == 2 ? new byte[] { Parameters.Parity, Parameters.StopBytes }
                     : new byte[] { 0, Parameters.Parity, 0, Parameters.StopBytes };
                 case 48: return new byte[] { 0, Parameters.TmpEN };
-                case 50: return new byte[] { Parameters.TmpPL, 0 };
+                case 50: return new byte[] { Parameters.TmpPL, Parameters.Rogowski };
                 default: throw new ArgumentException("No write message " + type);
             }
         }
