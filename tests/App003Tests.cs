@@ -88,12 +88,11 @@ namespace Tests
         [InlineData(9, "buffer_FAK_ELE_DI: 65535 65535 65535")]
         [InlineData(10, "buffer_ZA_DI: 65535")]
         [InlineData(11, "buffer_MAH_ELE_7: 466 467")]
-        public void ModelWindowWritesReadsPollsAndCloses(int index, string lastBlock)
+        public void ModelWindowPollsAndCloses(int index, string lastBlock)
         {
             using (var m = new Meter(Registers))
             {
                 Form_Main w = Open(index, m);
-                WriteAndRead(w);
                 w.start.PerformClick();
                 Assert.False(w.paused.Enabled);
                 WaitFor(w, Shows(w, lastBlock));
@@ -102,6 +101,40 @@ namespace Tests
                 Assert.True(w.paused.Enabled);
                 w.Close();
                 Assert.False(w.thread.ThreadR.IsAlive);
+            }
+        }
+
+        // Each typing mistake is told in the window and sends nothing; then it writes, reads and polls.
+        [Fact]
+        public void TypingMistakesAreToldAndTheWindowGoesOn()
+        {
+            using (var m = new Meter(Registers))
+            {
+                Form_Main w = Choose(5);
+                w.port.Text = m.Port;
+                w.baud.Text = "96OO";
+                w.open.PerformClick();
+                Assert.Equal("96OO is not a baud rate", w.status.Text);
+                w.baud.Text = "9600";
+                w.open.PerformClick();
+                w.connect.PerformClick();
+                Assert.Equal(":502 is not an IP address and port", w.status.Text);
+                Assert.Null(w.tcp);
+                w.writeAddr.Text = "";
+                w.write.PerformClick();
+                Assert.Equal("Register or value not a number", w.result.Text);
+                w.readAddr.Text = "0xZ";
+                w.read.PerformClick();
+                Assert.Equal("Register not a number", w.result.Text);
+                w.frame.Text = "01 GG";
+                w.send.PerformClick();
+                Assert.Equal("Frame not hex bytes", w.result.Text);
+                Assert.DoesNotContain("RX", m.Log);
+                Assert.True(w.Visible);
+                WriteAndRead(w);
+                w.start.PerformClick();
+                WaitFor(w, Shows(w, "buffer_ARTU100_internet: 5201 5202"));
+                w.Close();
             }
         }
 

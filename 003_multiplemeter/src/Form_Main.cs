@@ -61,7 +61,11 @@ namespace multiple_meter
 
         private void open_Click(object sender, EventArgs e)
         {
-            int baudRate = int.Parse(baud.Text);
+            if (!int.TryParse(baud.Text, out int baudRate))
+            {
+                status.Text = baud.Text + " is not a baud rate";
+                return;
+            }
             bool opened;
             if (Meter_style == 1)
                 opened = thread.Mb_open_APM(port.Text, baudRate, parity.SelectedIndex);
@@ -125,7 +129,12 @@ namespace multiple_meter
 
         private void connect_Click(object sender, EventArgs e)
         {
-            Modbus_Tcp tcpLink = new Modbus_Tcp(IPAddress.Parse(ip.Text).GetAddressBytes(), int.Parse(tcpPort.Text));
+            if (!IPAddress.TryParse(ip.Text, out IPAddress ipAddress) || !int.TryParse(tcpPort.Text, out int portNumber))
+            {
+                status.Text = ip.Text + ":" + tcpPort.Text + " is not an IP address and port";
+                return;
+            }
+            Modbus_Tcp tcpLink = new Modbus_Tcp(ipAddress.GetAddressBytes(), portNumber);
             if (tcpLink.modbus_tcp_link_error)
             {
                 status.Text = ip.Text + ":" + tcpPort.Text + " cannot be reached";
@@ -145,8 +154,18 @@ namespace multiple_meter
 
         private void write_Click(object sender, EventArgs e)
         {
-            ushort register = Number(writeAddr.Text);
-            ushort[] values = writeValues.Text.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(Number).ToArray();
+            ushort register;
+            ushort[] values;
+            try
+            {
+                register = Number(writeAddr.Text);
+                values = writeValues.Text.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(Number).ToArray();
+            }
+            catch (Exception)
+            {
+                result.Text = "Register or value not a number";
+                return;
+            }
             bool written = tcp != null
                 ? tcp.TcpSend(register, values, values.Length)
                 : thread.Mb_write(thread.addr, register, (ushort)values.Length, values);
@@ -155,7 +174,16 @@ namespace multiple_meter
 
         private void read_Click(object sender, EventArgs e)
         {
-            ushort register = Number(readAddr.Text);
+            ushort register;
+            try
+            {
+                register = Number(readAddr.Text);
+            }
+            catch (Exception)
+            {
+                result.Text = "Register not a number";
+                return;
+            }
             ushort[] values = tcp != null
                 ? tcp.TcpReceive(register, (int)readCount.Value)
                 : thread.Mb_read_pri(register, (int)readCount.Value);
@@ -168,7 +196,16 @@ namespace multiple_meter
         /// </summary>
         private void send_Click(object sender, EventArgs e)
         {
-            byte[] bytes = frame.Text.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(b => Convert.ToByte(b, 16)).ToArray();
+            byte[] bytes;
+            try
+            {
+                bytes = frame.Text.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(b => Convert.ToByte(b, 16)).ToArray();
+            }
+            catch (Exception)
+            {
+                result.Text = "Frame not hex bytes";
+                return;
+            }
             bool sent;
             if (tcp != null)
                 sent = tcp.TcpSendCab(bytes);
