@@ -288,10 +288,10 @@ namespace Tests
                 Click(f, "button1");
                 Assert.Equal("地址错误", Text(f, "label5"));
                 Get<TextBox>(f, "textBox6").Text = "1";
-                string[] fields = { "textBox3", "textBox3", "textBox7", "textBox4" };
-                string[] typed = { "12 abc", "", "300", "0g" };
-                string[] buttons = { "button3", "button3", "button4", "button6" };
-                string[] said = { "寄存器或数据错误", "没有要写入的数据", "校准值错误", "编码错误" };
+                string[] fields = { "textBox3", "textBox3", "textBox7", "textBox4", "textBox4", "textBox4" };
+                string[] typed = { "12 abc", "", "300", "0g", "0102z", "00112233445566778899AABBCCDDEEFF 10" };
+                string[] buttons = { "button3", "button3", "button4", "button6", "button6", "button6" };
+                string[] said = { "寄存器或数据错误", "没有要写入的数据", "校准值错误", "编码错误", "编码错误", "编码错误" };
                 for (int i = 0; i < fields.Length; i++)
                 {
                     Get<TextBox>(f, fields[i]).Text = typed[i];

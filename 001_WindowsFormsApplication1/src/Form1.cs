@@ -180,7 +180,7 @@ namespace WindowsFormsApplication1
             byte[] values = new byte[16];
             try
             {
-                for (int i = 0; i < 16 && 2 * i + 1 < hex.Length; i++) values[i] = Convert.ToByte(hex.Substring(2 * i, 2), 16);
+                for (int i = 0; i < hex.Length; i += 2) values[i / 2] = Convert.ToByte(hex.Substring(i, 2), 16);
             }
             catch (Exception)
             {
