@@ -5,7 +5,7 @@ It stands in for the electricity meters that the three programs talk to. It keep
 registers, loaded from a data file ("address value" per line, decimal or 0x-hex, '#' comments;
 unset registers read 0), and answers:
   3 read, 16 write multiple, 2 discrete inputs (bit set where the register is non-zero),
-  5 and 6 single writes, 0x11 read code (five registers from CODE_BASE) and write code
+  6 single write, 0x11 read code (five registers from CODE_BASE) and write code
   (16 bytes to CODE_BASE), and 0xBB calibration (echo).
 Serial frames go to its own station address and to station 0; a frame with a bad CRC gets no
 answer. Each frame it gets and sends is printed.
@@ -42,9 +42,9 @@ def answer(pdu):
         return None
     fn = pdu[0]
     with lock:
-        if fn in (2, 3, 4, 5, 6, 16) and len(pdu) >= 5:
+        if fn in (2, 3, 6, 16) and len(pdu) >= 5:
             addr, value = struct.unpack('>HH', pdu[1:5])
-            if fn in (3, 4):
+            if fn == 3:
                 return bytes([fn, 2 * value]) + read_regs(addr, value)
             if fn == 2:
                 bits = bytearray((value + 7) // 8)
@@ -52,9 +52,6 @@ def answer(pdu):
                     if regs.get(addr + i, 0):
                         bits[i // 8] |= 1 << (i % 8)
                 return bytes([fn, len(bits)]) + bytes(bits)
-            if fn == 5:
-                regs[addr] = 1 if value == 0xFF00 else 0
-                return pdu[:5]
             if fn == 6:
                 regs[addr] = value
                 return pdu[:5]

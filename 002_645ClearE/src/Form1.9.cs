@@ -78,7 +78,6 @@ namespace _645ClearE
             }
             catch (Exception err)
             {
-                timer1.Enabled = false;
                 IsConnected = false;
                 PortFalshInit();
                 MessageBox.Show(err.Message + " 请确定串口及地址设置！");
