@@ -231,6 +231,35 @@ namespace Tests
             }
         }
 
+        // Closed while the meter still answers, the read loop ends with no exception: one would end
+        // the program. The loop runs here on the test's own thread, as the test host swallows an
+        // exception on the thread that 读取-参数 starts.
+        [Fact]
+        public void TemperatureWindow_ClosedWhileReadingEndsItsLoopQuietly()
+        {
+            using (Meter meter = new Meter("0x17A0 253\n"))
+            {
+                Form1 f = Main(meter);
+                for (int i = 0; i < 10; i++)
+                {
+                    tmp_open_close_ele t = Child<tmp_open_close_ele>(f, "button9");
+                    Exception error = null;
+                    Thread loop = new Thread(() =>
+                    {
+                        try { typeof(tmp_open_close_ele).GetMethod("tmp_open_close_ele_num", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(t, null); }
+                        catch (Exception e) { error = e; }
+                    });
+                    loop.Start();
+                    Assert.True(Until(() => Cell(t, "dataGridView8", 0, 1) == "25.3℃"));
+                    Until(() => false, 20 * i);
+                    t.Close();
+                    Assert.True(Until(() => !loop.IsAlive));
+                    Assert.Null(error);
+                }
+                Done(f);
+            }
+        }
+
         // A second click starts no second read loop: two would glue their requests on the one link.
         [Fact]
         public void TemperatureWindow_SecondClickKeepsOneLoopThatFollowsTheMeter()

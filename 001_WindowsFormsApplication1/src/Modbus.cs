@@ -19,7 +19,7 @@ namespace WindowsFormsApplication1
         public SerialPort sp = new SerialPort();
         private byte FunRead = 3;
         private byte FunWrite = 16;
-        private bool IsRecevied = false;
+        private volatile bool IsRecevied = false;
         
         public Modbus()
         {
@@ -107,6 +107,7 @@ namespace WindowsFormsApplication1
                 // Stale bytes left from an earlier exchange would otherwise be read as the start
                 // of this reply.
                 sp.DiscardInBuffer();
+                IsRecevied = false;
                 sp.DiscardOutBuffer();
                 BuildSendData(ref sendData, deviceAddr, FunRead, registerAddr, numberToRead); //生成数据                
                 try
@@ -172,6 +173,7 @@ namespace WindowsFormsApplication1
             if (sp.IsOpen)
             {
                 sp.DiscardInBuffer();
+                IsRecevied = false;
                 sp.DiscardOutBuffer();
                 BuildSendData(ref sendData, deviceAddr, FunRead, registerAddr, numberToRead); //生成数据                
                 try
@@ -249,6 +251,7 @@ namespace WindowsFormsApplication1
             if (sp.IsOpen)
             {
                 sp.DiscardInBuffer();
+                IsRecevied = false;
                 sp.DiscardOutBuffer(); 
                 try
                 {
@@ -363,6 +366,7 @@ namespace WindowsFormsApplication1
             if (sp.IsOpen)
             {
                 sp.DiscardInBuffer();
+                IsRecevied = false;
                 sp.DiscardOutBuffer(); 
                 // The frame is 7 header bytes (address, function, register hi/lo, count hi/lo,
                 // byte count), then 2n data bytes, then a 2-byte CRC, giving 9 + 2n. For n = 2
@@ -446,6 +450,7 @@ namespace WindowsFormsApplication1
             if (sp.IsOpen)
             {
                 sp.DiscardInBuffer();
+                IsRecevied = false;
                 sp.DiscardOutBuffer(); 
                 try
                 {
@@ -514,6 +519,7 @@ namespace WindowsFormsApplication1
             if (sp.IsOpen)
             {
                 sp.DiscardInBuffer();
+                IsRecevied = false;
                 sp.DiscardOutBuffer(); 
                 try
                 {
@@ -562,6 +568,7 @@ namespace WindowsFormsApplication1
             if (sp.IsOpen)
             {
                 sp.DiscardInBuffer();
+                IsRecevied = false;
                 sp.DiscardOutBuffer(); //清空数据缓冲区
                 byte[] sendData = new byte[9 + 2 * numberToWrite]; //发送数据
                 byte[] receviedData = new byte[8]; //接收数据
@@ -599,9 +606,9 @@ namespace WindowsFormsApplication1
                 if (CheckCRC(receviedData))
                 {
                     SpStatus = "写入成功！";
-                    values[0] = receviedData[4];
-                    values[0] <<= 8;
-                    values[0] += receviedData[5];
+                    recv[0] = receviedData[4];
+                    recv[0] <<= 8;
+                    recv[0] += receviedData[5];
                     return true;
                 }
                 else

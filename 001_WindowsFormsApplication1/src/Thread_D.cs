@@ -58,10 +58,9 @@ namespace WindowsFormsApplication1
         }
         public bool mb_write_JZ(byte deviceAddr, ref byte[] values)
         {
-            // The WriteNbr result is ignored, so this always reports success even when the write
-            // fails.
-            mb.WriteNbr(addr, ref values);
-           return true;
+            if (mb.WriteNbr(addr, ref values))
+                return true;
+            return false;
 
         }
 

@@ -61,9 +61,9 @@ namespace WindowsFormsApplication1
         }
         public bool mb_write_JZ(byte deviceAddr, ref byte[] values)
         {
-            // The WriteNbr result is discarded and true is always returned.
-            mb.WriteNbr(addr, ref values);
-            return true;
+            if (mb.WriteNbr(addr, ref values))
+                return true;
+            return false;
 
         }
 

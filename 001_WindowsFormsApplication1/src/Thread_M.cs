@@ -64,10 +64,9 @@ namespace WindowsFormsApplication1
         }
         public bool mb_write_JZ(byte deviceAddr, ref byte[] values)
         {
-            // Always returns true whatever WriteNbr reports, so callers cannot detect a failed
-            // write.
-            mb.WriteNbr(addr, ref values);
-            return true;
+            if (mb.WriteNbr(addr, ref values))
+                return true;
+            return false;
 
         }
 

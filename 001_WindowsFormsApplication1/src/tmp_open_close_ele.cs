@@ -105,8 +105,10 @@ private string portname;
 			// temperatures, 4 leakages, inner temperature, humidity), so 2 × 18 = 36, plus 2 × 16
 			// DI/DO = 32, for 68 in total.
 			if (mb.Read(DeviceAddr,0x17A0,(ushort)data.Length, ref data)){
-				// The grid belongs to the window's thread: it is filled there (Mono fails otherwise).
+				// The grid belongs to the window's thread: it is filled there (Mono fails otherwise),
+				// unless the window has closed meanwhile and its grid is gone.
 				Invoke((MethodInvoker)delegate{
+				if(IsDisposed) return;
 				int index=0x00;int i=0x00;
 				// The cast to short makes raw values above 0x7FFF negative, and the division gives
 				// one decimal. For example, 253 shows as "25.3℃" and 0xFFF6 shows as "-1.0℃".
