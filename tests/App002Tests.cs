@@ -324,6 +324,8 @@ namespace Tests
         {
             using (var app = new App(""))
             {
+                // a set leaves the meter's address as it is, whatever the address-set box holds
+                app.Get<TextBox>("textBoxAddrToSet").Text = "9";
                 foreach (var s in new[] { "S1", "S2" })
                 {
                     for (int i = 1; i <= 14; i++)
@@ -384,6 +386,8 @@ namespace Tests
                 Assert.Equal("3999999985", app.Text("textBoxIstart"));
                 Assert.Equal("4000000000", app.Text("textBoxUgainA"));
                 Assert.Equal("220", app.Text("textBoxEC_Set"));
+                app.Get<TextBox>("textBoxPhA").Text = "";
+                Assert.EndsWith(" 请确认校表数据！", Assert.Single(app.Call("buttonSetCorrect_Click")));
             }
         }
 
@@ -402,7 +406,10 @@ namespace Tests
                 app.Select("主站频道", 2);
                 app.Select("从站频道", 4);
                 Assert.Equal(new[] { "设置成功！" }, app.Click("button5"));
+                Assert.True(app.Get<Timer>("timer1").Enabled);
                 app.Get<TextBox>("超时时间").Text = "";
+                Assert.EndsWith(" 请确定串口及地址设置！", Assert.Single(app.Click("button5")));
+                Assert.EndsWith(" 请确定串口及地址设置！", Assert.Single(app.Click("button7")));
                 app.Click("button8");
                 Assert.Equal("1500", app.Text("超时时间"));
                 app.Click("button4");

@@ -134,7 +134,7 @@ namespace _645ClearE
             this.label92.Size = new System.Drawing.Size(47, 12);
             this.label92.TabIndex = 11;
             this.label92.Text = "UgainB:";
-            this.textBoxUgainB.Location = new System.Drawing.Point(0, 0);
+            this.textBoxUgainB.Location = new System.Drawing.Point(173, 115);
             this.textBoxUgainB.Name = "textBoxUgainB";
             this.textBoxUgainB.Size = new System.Drawing.Size(50, 21);
             this.textBoxUgainB.TabIndex = 10;

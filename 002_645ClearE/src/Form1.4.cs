@@ -144,14 +144,19 @@ namespace _645ClearE
                 return;
             }
 
-            if (Parameters.IsUse485)
-                timer1.Enabled = true;
-            // Unlike the other read handlers, this reply is shown without CheckResponse, so a
-            // short or corrupted reply is still displayed and reported as a success.
-            ShowAddr(response);
+            if (m.CheckResponse(response))
+            {
+                if (Parameters.IsUse485)
+                    timer1.Enabled = true;
+                ShowAddr(response);
 
-            IsConnected = true;
-            MessageBox.Show("读取成功！");
+                IsConnected = true;
+                MessageBox.Show("读取成功！");
+            }
+            else
+            {
+                MessageBox.Show("没有回复或校验错误！");
+            }
         }
 
         /// <summary>
@@ -666,8 +671,16 @@ namespace _645ClearE
         {
             if (!CheckAddr())
                 return;
+            try
+            {
+                GetCorrectPara();
+            }
+            catch (Exception err)
+            {
+                MessageBox.Show(err.Message + " 请确认校表数据！");
+                return;
+            }
             timer1.Enabled = false;
-            GetCorrectPara();
             Modbus.sp.DiscardOutBuffer();
             Modbus.sp.DiscardInBuffer();
             byte[] request = new byte[79];
@@ -706,8 +719,8 @@ namespace _645ClearE
 
         /// <summary>
         /// Copies every calibration text box into Parameters.CorrectPara before the set request is
-        /// built. Convert.ToUInt16/ToUInt32 throw on empty, non-numeric or out-of-range text, and
-        /// no caller shown catches that, so a bad field stops the click before anything is sent.
+        /// built. Convert.ToUInt16/ToUInt32 throw on empty, non-numeric or out-of-range text; the
+        /// click handler catches that and tells the user before anything is sent.
         /// </summary>
         private void GetCorrectPara()
         {

@@ -640,8 +640,6 @@ namespace _645ClearE
                 if (Parameters.IsUse485)
                     timer1.Enabled = true;
                 IsConnected = true;
-                // After a good reply, textBox1 takes the trimmed text of textBoxAddrToSet.
-                textBox1.Text = textBoxAddrToSet.Text.Trim();
                 MessageBox.Show("时段表设置成功！");
             }
 

@@ -454,9 +454,6 @@ namespace _645ClearE{
                 }
 
                 IsConnected = true;
-                // After a successful write, the address box is refreshed from the address entry
-                // box.
-                textBox1.Text = textBoxAddrToSet.Text.Trim();
                 System.Windows.Forms.MessageBox.Show("时段表设置成功！");
             }
             else

@@ -1117,8 +1117,13 @@ namespace _645ClearE
 
             }
             #endregion
+            if (!this.m.CheckResponse(reponsepacket))
+            {
+                MessageBox.Show("未能成功设置！");
+                return;
+            }
             // The buffers are cleared again between the two writes so the second response is not
-            // mixed with leftovers from the first. Only the second response is checked.
+            // mixed with leftovers from the first.
             Modbus.sp.DiscardOutBuffer();
             Modbus.sp.DiscardInBuffer();
             #region 写超时
@@ -1134,16 +1139,16 @@ namespace _645ClearE
             packet[6] = 4;
             packet[7] = 0x00;
             packet[8] = (byte)从站频道.SelectedIndex;
-            // Convert.ToInt32 throws on empty or non-numeric text. That happens here, inside the
-            // try, so it appears as a communication error message.
-            packet[9] = (byte)(Convert.ToInt32(超时时间.Text) / 10 >> 8);
-            packet[10] = (byte)(Convert.ToInt32(超时时间.Text) / 10);
-            this.m.GetCRC(packet, ref crc);
-            //CRC
-            packet[packet.Length - 2] = crc[0];
-            packet[packet.Length - 1] = crc[1];
             try
             {
+                // Convert.ToInt32 throws on empty or non-numeric text. That happens here, inside
+                // the try, so it appears as a communication error message.
+                packet[9] = (byte)(Convert.ToInt32(超时时间.Text) / 10 >> 8);
+                packet[10] = (byte)(Convert.ToInt32(超时时间.Text) / 10);
+                this.m.GetCRC(packet, ref crc);
+                //CRC
+                packet[packet.Length - 2] = crc[0];
+                packet[packet.Length - 1] = crc[1];
                 Modbus.sp.Write(packet, 0, packet.Length);
                 PortFlashWrite();
                 Thread.Sleep(20);
@@ -1169,6 +1174,7 @@ namespace _645ClearE
 
             if (this.m.CheckResponse(reponsepacket))
             {
+                this.timer1.Enabled = true;
                 MessageBox.Show("设置成功！");
             }
             else
@@ -1208,16 +1214,17 @@ namespace _645ClearE
             packet[4] = 0x00;
             packet[5] = 0x01;
             packet[6] = 2;
-            // The timeout is written alone to register 0x9009 in units of 10. Values up to 655350
-            // fit the 16-bit register, and larger ones are truncated by the byte casts.
-            packet[7] = (byte)(Convert.ToInt32(超时时间.Text) / 10 >> 8);
-            packet[8] = (byte)(Convert.ToInt32(超时时间.Text) / 10);
-            this.m.GetCRC(packet, ref crc);
-            //CRC
-            packet[packet.Length - 2] = crc[0];
-            packet[packet.Length - 1] = crc[1];
             try
             {
+                // The timeout is written alone to register 0x9009 in units of 10. Values up to
+                // 655350 fit the 16-bit register, and larger ones are truncated by the byte casts.
+                // Text that is not a number fails here, as a communication error.
+                packet[7] = (byte)(Convert.ToInt32(超时时间.Text) / 10 >> 8);
+                packet[8] = (byte)(Convert.ToInt32(超时时间.Text) / 10);
+                this.m.GetCRC(packet, ref crc);
+                //CRC
+                packet[packet.Length - 2] = crc[0];
+                packet[packet.Length - 1] = crc[1];
                 Modbus.sp.Write(packet, 0, packet.Length);
                 PortFlashWrite();
                 Thread.Sleep(20);
@@ -1612,8 +1619,11 @@ namespace _645ClearE
 
             }
             #endregion
-            // No CheckResponse is done. Whatever arrived at byte 4 is shown as the address, even a
-            // zero from an empty buffer.
+            if (!this.m.CheckResponse(reponsepacket))
+            {
+                MessageBox.Show("没有回复或校验错误！");
+                return;
+            }
             if (Parameters.IsUse485)
             {
                 //定时器启动
@@ -1671,6 +1681,11 @@ namespace _645ClearE
 
             }
             #endregion
+            if (!this.m.CheckResponse(reponsepacket))
+            {
+                MessageBox.Show("没有回复或校验错误！");
+                return;
+            }
             if (Parameters.IsUse485)
             {
                 //定时器启动
