@@ -153,6 +153,7 @@ namespace multiple_meter
             }
             catch (Exception)
             {
+                sock?.Close();
                 modbus_tcp_link_error = true;
             }
         }
@@ -196,7 +197,7 @@ namespace multiple_meter
         /// <summary>
         /// Reads num holding registers (function 0x03) starting at addr. The header has transaction
         /// and protocol id 0 and length 6, which covers the unit id plus 5 PDU bytes. The result is
-        /// empty when the reply is shorter than 9 bytes.
+        /// empty when the reply is shorter than 9 bytes plus two for each register.
         /// </summary>
         public ushort[] TcpReceive(ushort addr, int num)
         {
@@ -215,7 +216,7 @@ namespace multiple_meter
             bytes[11] = (byte)(num);
             byte[] bytesShort = SendReceive(bytes);
             //此处添加不到9字节的接收回应返回空
-            if (bytesShort.Length < 9)
+            if (bytesShort.Length < 9 + 2 * num)
             {
                 return new ushort[0];
             }
@@ -341,20 +342,17 @@ namespace multiple_meter
             finally
             {
                 _isUsing = false;
+                Monitor.Exit(this);
             }
         }
 
         /// <summary>
-        /// Waits up to 100 × 50 ms (about 5 s) for another caller to release the flag. After that
-        /// it takes the flag even if it is still set.
+        /// Waits until another caller's request and reply are done, then takes the flag. The
+        /// lock makes the wait and the take one step; SendReceive releases both.
         /// </summary>
         public void Waiting()
         {
-            int i = 0;
-            while (_isUsing && i++ < 100)
-            {
-                Thread.Sleep(50);
-            }
+            Monitor.Enter(this);
             _isUsing = true;
         }
 
