@@ -36,8 +36,8 @@ namespace multiple_meter
         }
 
         /// <summary>
-        /// Set by Waiting and cleared by SendReceive. It keeps the poll thread and other callers
-        /// from interleaving requests on the shared socket.
+        /// Set by Waiting and cleared by SendReceive while they hold the lock on this link; the lock
+        /// keeps the poll thread and other callers from interleaving requests on the shared socket.
         /// </summary>
         protected bool _isUsing = false;        // 多线程发报忙标志
         /// <summary>
