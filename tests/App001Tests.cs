@@ -9,7 +9,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// 001_WindowsFormsApplication1: each job clicked from the main window against the stand-in
+    /// WindowsFormsApplication1: each job clicked from the main window against the stand-in
     /// meter. The main window is disposed, never closed: closing it ends the process.
     /// </summary>
     public class App001Tests
