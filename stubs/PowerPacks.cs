@@ -1,5 +1,5 @@
 // Stand-in for Microsoft.VisualBasic.PowerPacks (ShapeContainer, OvalShape), which no package
-// registry here serves. 002_645ClearE uses two oval lamps; only the members it calls are here.
+// registry here serves. 645ClearE uses two oval lamps; only the members it calls are here.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

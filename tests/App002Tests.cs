@@ -9,7 +9,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// 002_645ClearE: each job clicked as a user does, on its button or menu item, against the
+    /// 645ClearE: each job clicked as a user does, on its button or menu item, against the
     /// stand-in meter. The message boxes a click opens are closed as they come and their texts
     /// collected.
     /// </summary>
