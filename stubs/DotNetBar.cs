@@ -1,5 +1,5 @@
 // Stand-in for DevComponents.DotNetBar, a WinForms control library that no package registry here
-// serves. Only what 003_multiplemeter's Login window uses: LabelX with BackgroundStyle.CornerType,
+// serves. Only what multiple_meter's Login window uses: LabelX with BackgroundStyle.CornerType,
 // ButtonX with ColorTable and Style, and the three enum values they are given. The controls draw
 // as a plain Label and Button; the extra settings are kept and have no effect.
 namespace DevComponents.DotNetBar

@@ -10,7 +10,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// 003_multiplemeter: each job as a user does it, from the Login window's Choose button into
+    /// multiple_meter: each job as a user does it, from the Login window's Choose button into
     /// the model's window, against the stand-in meter. The meter holds address + 1 in every
     /// register, so each block shows where it was read from.
     /// </summary>
