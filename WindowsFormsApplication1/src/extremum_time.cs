@@ -222,7 +222,7 @@ namespace WindowsFormsApplication1
         /// &lt;&lt; 16) | data1. For example, registers 0x4248 and 0x0000 give 0x42480000, which is
         /// 50.0.
         /// </summary>
-        private float Utoint(ushort data, ushort data1)//转float
+        private float ToFloat(ushort data, ushort data1)//转float
         {
             byte[] buff = new byte[4];
             float r1;
@@ -244,7 +244,7 @@ namespace WindowsFormsApplication1
             ushort[] buff = new ushort[90];
             ushort[] buff2 = new ushort[105];
             ushort startaddr = 0x900;
-            ushort num = 0xA1D;
+            ushort lastmonthaddr = 0xA1D;
             int column = 0;//列数
 
             if (extremum_time_0)
@@ -257,7 +257,7 @@ namespace WindowsFormsApplication1
                         // C# evaluates arguments left to right, so this passes buff[x] as the high
                         // word and buff[x+1] as the low word, leaving x two places further on.
                         // Splitting this into separate statements must keep that order.
-                        dataGridView5.Rows[i].Cells[1].Value = Utoint(buff[x++], buff[x++]).ToString();
+                        dataGridView5.Rows[i].Cells[1].Value = ToFloat(buff[x++], buff[x++]).ToString();
                         // Each time register packs two bytes: high byte then low byte. The three
                         // registers are month/day, year/hour and minute/second. For example,
                         // 0x0C1F gives month 12 and day 31. The year is only the low byte, 0 to
@@ -277,7 +277,7 @@ namespace WindowsFormsApplication1
                     int x = 0;
                     for (int i = 18; i < 36; i++)
                     {
-                        dataGridView5.Rows[i].Cells[1].Value = Utoint(buff[x++], buff[x++]).ToString();
+                        dataGridView5.Rows[i].Cells[1].Value = ToFloat(buff[x++], buff[x++]).ToString();
                         month = (buff[x] / 256).ToString(); day = (buff[x++] % 256).ToString();
                         year = (buff[x] / 256).ToString(); hour = (buff[x++] % 256).ToString();
                         minute = (buff[x] / 256).ToString(); second = (buff[x++] % 256).ToString();
@@ -291,13 +291,13 @@ namespace WindowsFormsApplication1
                 {
                     // For each line the block starts with this month's maxima. Last month's maxima
                     // follow 0x69 (105) registers later, for example 0x9B4 + 0x69 = 0xA1D.
-                    case 1: startaddr = 0x9B4; num = 0xA1D; break;
-                    case 2: startaddr = 0xD00; num = 0xD69; break;
-                    case 3: startaddr = 0x1000; num = 0x1069; break;
-                    case 4: startaddr = 0x1300; num = 0x1369; break;
+                    case 1: startaddr = 0x9B4; lastmonthaddr = 0xA1D; break;
+                    case 2: startaddr = 0xD00; lastmonthaddr = 0xD69; break;
+                    case 3: startaddr = 0x1000; lastmonthaddr = 0x1069; break;
+                    case 4: startaddr = 0x1300; lastmonthaddr = 0x1369; break;
                     // Reached when no line has been chosen yet (extremum_time_l is 0). It falls
                     // back to L1 and shows that in the selector.
-                    default: startaddr = 0x9B4; num = 0xA1D; comboBox1.SelectedIndex = 0; break;
+                    default: startaddr = 0x9B4; lastmonthaddr = 0xA1D; comboBox1.SelectedIndex = 0; break;
                 }
 
                 for (int j = 0; j < 2; j++)
@@ -318,10 +318,10 @@ namespace WindowsFormsApplication1
                             // month's minima at 0xA1D + 210 = 0xAEF are again 105 after that. Any
                             // new line start address must also be added to the first switch, or it
                             // keeps the maxima address.
-                            case 0x9B4: startaddr = 0xA86; num = 0xA1D + 210;break;
-                            case 0xD00: startaddr = 0xDD2; num = 0xD69 + 210;break;
-                            case 0x1000: startaddr = 0x10D2; num = 0x1069 + 210;break;
-                            case 0x1300: startaddr = 0x13D2; num = 0x1369 + 210;break;
+                            case 0x9B4: startaddr = 0xA86; lastmonthaddr = 0xA1D + 210;break;
+                            case 0xD00: startaddr = 0xDD2; lastmonthaddr = 0xD69 + 210;break;
+                            case 0x1000: startaddr = 0x10D2; lastmonthaddr = 0x1069 + 210;break;
+                            case 0x1300: startaddr = 0x13D2; lastmonthaddr = 0x1369 + 210;break;
                         }
                     }
                     if (mb.Read(DeviceAddr, startaddr, (ushort)buff2.Length, ref buff2))
@@ -331,7 +331,7 @@ namespace WindowsFormsApplication1
                         {
                             // Rows 0–20 hold this month and rows 21–41 hold last month, in the
                             // same order as the labels in column 3.
-                            dataGridView5.Rows[i].Cells[column].Value = Utoint(buff2[x++], buff2[x++]).ToString();
+                            dataGridView5.Rows[i].Cells[column].Value = ToFloat(buff2[x++], buff2[x++]).ToString();
                             month = (buff2[x] / 256).ToString(); day = ((buff2[x++] % 256) & 0xFF).ToString();
                             year = (buff2[x] / 256).ToString(); hour = ((buff2[x++] % 256) & 0xFF).ToString();
                             minute = (buff2[x] / 256).ToString(); second = ((buff2[x++] % 256) & 0xFF).ToString();
@@ -339,12 +339,12 @@ namespace WindowsFormsApplication1
                             dataGridView5.Rows[i].Cells[(column + 1) % 8].Value = month + "/" + day + "/" + year + "   " + hour + ":" + minute + ":" + second;
                         }
                     }
-                    if (mb.Read(DeviceAddr, num, (ushort)buff2.Length, ref buff2))
+                    if (mb.Read(DeviceAddr, lastmonthaddr, (ushort)buff2.Length, ref buff2))
                     {
                         int x = 0;
                         for (int i = 21; i < 42; i++)
                         {
-                            dataGridView5.Rows[i].Cells[column ].Value = Utoint(buff2[x++], buff2[x++]).ToString();
+                            dataGridView5.Rows[i].Cells[column ].Value = ToFloat(buff2[x++], buff2[x++]).ToString();
                             month = (buff2[x] / 256).ToString(); day = ((buff2[x++] % 256) & 0xFF).ToString();
                             year = (buff2[x] / 256).ToString(); hour = ((buff2[x++] % 256) & 0xFF).ToString();
                             minute = (buff2[x] / 256).ToString(); second = ((buff2[x++] % 256) & 0xFF).ToString();
