@@ -91,30 +91,30 @@ namespace WindowsFormsApplication1
                     if (!_isSingleSet)
                     {
                         
-                        int a = 0;
-                        UInt16 u = 0;
+                        int numberToRead = 0;
+                        UInt16 registerAddr = 0;
                         switch (type)
                         {
                             case 0:
                                 // Blocks are contiguous: 256 + 86 = 342, 342 + 86 = 428, 428 + 86
                                 // = 514, last register 599.
-                                u = 256;
-                                a = 86;
+                                registerAddr = 256;
+                                numberToRead = 86;
                                 break;
                             case 1:
-                                u = 342;
-                                a = 86;
+                                registerAddr = 342;
+                                numberToRead = 86;
                                 break;
                             case 2:
-                                u = 428;
-                                a = 86;
+                                registerAddr = 428;
+                                numberToRead = 86;
                                 break;case 3:
-                                u = 514;
-                                a = 86;
+                                registerAddr = 514;
+                                numberToRead = 86;
                                 break;
                         }
-                        ushort[] buffer_read = new ushort[a];
-                        if (mb.Read(addr, u, (ushort)buffer_read.Length, ref buffer_read))
+                        ushort[] buffer_read = new ushort[numberToRead];
+                        if (mb.Read(addr, registerAddr, (ushort)buffer_read.Length, ref buffer_read))
                         {
 
                             // type advances only after a good read, so the four buffers are
@@ -122,22 +122,22 @@ namespace WindowsFormsApplication1
                             switch (type)
                             {
                                 case 0:
-                                    for (int i = 0; i < a; i++)
+                                    for (int i = 0; i < numberToRead; i++)
                                         buffer_read_0[i] = buffer_read[i];
                                     type = 1;
                                     break;
                                 case 1:
-                                    for (int i = 0; i < a; i++)
+                                    for (int i = 0; i < numberToRead; i++)
                                         buffer_read_1[i] = buffer_read[i];
                                     type = 2;
                                     break;
                                 case 2:
-                                    for (int i = 0; i < a; i++)
+                                    for (int i = 0; i < numberToRead; i++)
                                         buffer_read_2[i] = buffer_read[i];
                                     type = 3;
                                     break;
                                 case 3:
-                                    for (int i = 0; i < a; i++)
+                                    for (int i = 0; i < numberToRead; i++)
                                         buffer_read_3[i] = buffer_read[i];
                                     type = 0;
                                     break;

@@ -95,38 +95,38 @@ namespace WindowsFormsApplication1
                     if (!_isSingleSet)
                     {
 
-                        int a = 0;
-                        UInt16 u = 0;
+                        int numberToRead = 0;
+                        UInt16 registerAddr = 0;
                         switch (type)
                         {
                             case 0:
                                 // Start addresses chain by block length: 768 + 69 = 837, then +90
                                 // each to 927, 1017, 1107, 1197.
-                                u = 768;
-                                a = 69;
+                                registerAddr = 768;
+                                numberToRead = 69;
                                 break;
                             case 1:
-                                u = 837;//0x0345
-                                a = 90;
+                                registerAddr = 837;//0x0345
+                                numberToRead = 90;
                                 break;
                             case 2:
-                                u = 927;//0x039f
-                                a = 90;
+                                registerAddr = 927;//0x039f
+                                numberToRead = 90;
                                 break; case 3:
-                                u = 1017; //0x03f9
-                                a = 90;
+                                registerAddr = 1017; //0x03f9
+                                numberToRead = 90;
                                 break;
                             case 4:
-                                u = 1107;//0x0453
-                                a = 90;
+                                registerAddr = 1107;//0x0453
+                                numberToRead = 90;
                                 break;
                             case 5:
-                                u = 1197;//0x04ad
-                                a = 90;
+                                registerAddr = 1197;//0x04ad
+                                numberToRead = 90;
                                 break;
                         }
-                        ushort[] buffer_read = new ushort[a];
-                        if (mb.Read(addr, u, (ushort)buffer_read.Length, ref buffer_read))
+                        ushort[] buffer_read = new ushort[numberToRead];
+                        if (mb.Read(addr, registerAddr, (ushort)buffer_read.Length, ref buffer_read))
                         {
 
                             // A full cycle takes six successful reads, at least 1.2 s with the 200
@@ -134,32 +134,32 @@ namespace WindowsFormsApplication1
                             switch (type)
                             {
                                 case 0:
-                                    for (int i = 0; i < a; i++)
+                                    for (int i = 0; i < numberToRead; i++)
                                         buffer_read_0[i] = buffer_read[i];
                                     type = 1;
                                     break;
                                 case 1:
-                                    for (int i = 0; i < a; i++)
+                                    for (int i = 0; i < numberToRead; i++)
                                         buffer_read_1[i] = buffer_read[i];
                                     type = 2;
                                     break;
                                 case 2:
-                                    for (int i = 0; i < a; i++)
+                                    for (int i = 0; i < numberToRead; i++)
                                         buffer_read_2[i] = buffer_read[i];
                                     type = 3;
                                     break;
                                 case 3:
-                                    for (int i = 0; i < a; i++)
+                                    for (int i = 0; i < numberToRead; i++)
                                         buffer_read_3[i] = buffer_read[i];
                                     type = 4;
                                     break;
                                 case 4:
-                                    for (int i = 0; i < a; i++)
+                                    for (int i = 0; i < numberToRead; i++)
                                         buffer_read_4[i] = buffer_read[i];
                                     type = 5;
                                     break;
                                 case 5:
-                                    for (int i = 0; i < a; i++)
+                                    for (int i = 0; i < numberToRead; i++)
                                         buffer_read_5[i] = buffer_read[i];
                                     type = 0;
                                     break;

@@ -99,44 +99,44 @@ namespace WindowsFormsApplication1
                     if (!_isSingleSet)
                     {
 
-                        int a = 0;
-                        UInt16 u = 0;
+                        int numberToRead = 0;
+                        UInt16 registerAddr = 0;
                         switch (type)
                         {
                             case 0:
                                 // Blocks step by 80: 1536, 1616, 1696, 1776, 1856, 1936, then 2016
                                 // with 40 registers.
-                                u = 1536;
-                                a = 80;
+                                registerAddr = 1536;
+                                numberToRead = 80;
                                 break;
                             case 1:
-                                u = 1616;
-                                a = 80;
+                                registerAddr = 1616;
+                                numberToRead = 80;
                                 break;
                             case 2:
-                                u = 1696;
-                                a = 80;
+                                registerAddr = 1696;
+                                numberToRead = 80;
                                 break; case 3:
-                                u = 1776;
-                                a = 80;
+                                registerAddr = 1776;
+                                numberToRead = 80;
                                 break;
                             case 4:
-                                u = 1856;
-                                a = 80;
+                                registerAddr = 1856;
+                                numberToRead = 80;
                                 break;
                             case 5:
-                                u = 1936;
-                                a = 80;
+                                registerAddr = 1936;
+                                numberToRead = 80;
                                 break;
                             case 6:
-                                u = 2016;
-                                a = 40;
+                                registerAddr = 2016;
+                                numberToRead = 40;
                                 break;
                         }
                         // The length sent to the device comes from this array, so it must equal
                         // the size of the matching buffer.
-                        ushort[] buffer_read = new ushort[a];
-                        if (mb.Read(addr, u, (ushort)buffer_read.Length, ref buffer_read))
+                        ushort[] buffer_read = new ushort[numberToRead];
+                        if (mb.Read(addr, registerAddr, (ushort)buffer_read.Length, ref buffer_read))
                         {
 
                             // The copy is not synchronized with UI reads, so a displayed block may
@@ -144,37 +144,37 @@ namespace WindowsFormsApplication1
                             switch (type)
                             {
                                 case 0:
-                                    for (int i = 0; i < a; i++)
+                                    for (int i = 0; i < numberToRead; i++)
                                         buffer_read_0[i] = buffer_read[i];
                                     type = 1;
                                     break;
                                 case 1:
-                                    for (int i = 0; i < a; i++)
+                                    for (int i = 0; i < numberToRead; i++)
                                         buffer_read_1[i] = buffer_read[i];
                                     type = 2;
                                     break;
                                 case 2:
-                                    for (int i = 0; i < a; i++)
+                                    for (int i = 0; i < numberToRead; i++)
                                         buffer_read_2[i] = buffer_read[i];
                                     type = 3;
                                     break;
                                 case 3:
-                                    for (int i = 0; i < a; i++)
+                                    for (int i = 0; i < numberToRead; i++)
                                         buffer_read_3[i] = buffer_read[i];
                                     type = 4;
                                     break;
                                 case 4:
-                                    for (int i = 0; i < a; i++)
+                                    for (int i = 0; i < numberToRead; i++)
                                         buffer_read_4[i] = buffer_read[i];
                                     type = 5;
                                     break;
                                 case 5:
-                                    for (int i = 0; i < a; i++)
+                                    for (int i = 0; i < numberToRead; i++)
                                         buffer_read_5[i] = buffer_read[i];
                                     type = 6;
                                     break;
                                 case 6:
-                                    for (int i = 0; i < a; i++)
+                                    for (int i = 0; i < numberToRead; i++)
                                         buffer_read_6[i] = buffer_read[i];
                                     type = 0;
                                     break;

@@ -105,27 +105,27 @@ namespace WindowsFormsApplication1
                     byte addr = this.addr;
                     if (!_isSingleSet)
                     {
-                        int a = 0;
-                        UInt16 u = 0;
+                        int numberToRead = 0;
+                        UInt16 registerAddr = 0;
                         switch (type)
                         {
                             case 0:
-                                u = 0;
-                                a = 63;
+                                registerAddr = 0;
+                                numberToRead = 63;
                                 break;
                             case 1:
                                 // Block 1 starts at 112, leaving registers 63 to 111 unread; block
                                 // 2 follows directly at 119 (112 + 7).
-                                u = 112;
-                                a = 7;
+                                registerAddr = 112;
+                                numberToRead = 7;
                                 break;
                             case 2:
-                                u = 119;
-                                a = 8;
+                                registerAddr = 119;
+                                numberToRead = 8;
                                 break;
                         }
-                        ushort[] buffer_read = new ushort[a];
-                        if (mb.Read(addr, u, (ushort)buffer_read.Length, ref buffer_read))
+                        ushort[] buffer_read = new ushort[numberToRead];
+                        if (mb.Read(addr, registerAddr, (ushort)buffer_read.Length, ref buffer_read))
                         {
 
                             switch (type)
@@ -133,17 +133,17 @@ namespace WindowsFormsApplication1
                                 case 0:
                                     // Values are copied one by one while the UI may be reading, so
                                     // a reader can see a mix of old and new values.
-                                    for (int i = 0; i < a; i++)
+                                    for (int i = 0; i < numberToRead; i++)
                                         buffer_read_all[i] = buffer_read[i];
                                     type = 1;
                                     break;
                                 case 1:
-                                    for (int i = 0; i < a; i++)
+                                    for (int i = 0; i < numberToRead; i++)
                                         buffer_read_XH[i] = buffer_read[i];
                                     type = 2;
                                     break;
                                 case 2:
-                                    for (int i = 0; i < a; i++)
+                                    for (int i = 0; i < numberToRead; i++)
                                         buffer_read_HL[i] = buffer_read[i];
                                     type = 0;
                                     break;
