@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace WindowsFormsApplication1
 {
     /// <summary>
-    /// Each call sends one frame, busy-waits on IsRecevied, then reads a fixed-length reply and
+    /// Each call sends one frame, busy-waits on IsReceived, then reads a fixed-length reply and
     /// checks its CRC. Calls must not overlap, because they share the flag, the buffers and the
     /// threshold.
     /// </summary>
@@ -19,7 +19,7 @@ namespace WindowsFormsApplication1
         public SerialPort sp = new SerialPort();
         private byte FunRead = 3;
         private byte FunWrite = 16;
-        private volatile bool IsRecevied = false;
+        private volatile bool IsReceived = false;
         
         public Modbus()
         {
@@ -32,7 +32,7 @@ namespace WindowsFormsApplication1
         /// </summary>
         private void sp_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {          
-            IsRecevied = true;          
+            IsReceived = true;          
         }
 
         /// <summary>
@@ -96,18 +96,18 @@ namespace WindowsFormsApplication1
             byte[] sendData = new byte[8]; //发送数据
             // A function 3 reply has address, function, byte count, two bytes per register and a
             // two-byte CRC, so it is 5 + 2n bytes. For n = 3 that is 11 bytes.
-            byte[] receviedData = new byte[5 + 2 * numberToRead]; //接收数据
+            byte[] receivedData = new byte[5 + 2 * numberToRead]; //接收数据
             // DataReceived fires only once at least this many bytes are buffered. Setting the
             // threshold to the full reply length before writing means the flag marks a complete
             // frame, not a partial one.
-            sp.ReceivedBytesThreshold = receviedData.Length;
+            sp.ReceivedBytesThreshold = receivedData.Length;
             DateTime Time = new DateTime();
             if (sp.IsOpen)
             {
                 // Stale bytes left from an earlier exchange would otherwise be read as the start
                 // of this reply.
                 sp.DiscardInBuffer();
-                IsRecevied = false;
+                IsReceived = false;
                 sp.DiscardOutBuffer();
                 BuildSendData(ref sendData, deviceAddr, FunRead, registerAddr, numberToRead); //生成数据                
                 try
@@ -116,7 +116,7 @@ namespace WindowsFormsApplication1
                     Time = DateTime.Now.AddMilliseconds(800);                   
                     // This deadline only covers waiting for the event. Each ReadByte below has its
                     // own 1000 ms ReadTimeout, and a TimeoutException from it lands in the catch.
-                    while (!IsRecevied)
+                    while (!IsReceived)
                     {
                         if (DateTime.Now > Time)
                         {
@@ -126,8 +126,8 @@ namespace WindowsFormsApplication1
                     } 
                     // The flag is cleared before reading so the next request waits for its own
                     // event.
-                    IsRecevied = false;
-                    GetReceviedData(ref receviedData);
+                    IsReceived = false;
+                    GetReceivedData(ref receivedData);
                 }
                 catch(Exception ex)
                 {
@@ -135,16 +135,16 @@ namespace WindowsFormsApplication1
                     return false;
                 }
 
-                if (CheckCRC(receviedData))
+                if (CheckCRC(receivedData))
                 {
                     for (int i = 0; i < numberToRead; i++)
                     {
                         // Register data starts at index 3, after address, function and byte count,
                         // and each register is high byte first. values must hold at least
                         // numberToRead entries.
-                        values[i] = (ushort)receviedData[(2 * i + 3)];
+                        values[i] = (ushort)receivedData[(2 * i + 3)];
                         values[i] <<= 8;
-                        values[i] += (ushort)receviedData[(2 * i + 4)];
+                        values[i] += (ushort)receivedData[(2 * i + 4)];
                     }
                     return true;
                 }
@@ -167,20 +167,20 @@ namespace WindowsFormsApplication1
         public bool Read_short(byte deviceAddr, ushort registerAddr, ushort numberToRead, ref ushort[] values)
         {
             byte[] sendData = new byte[8]; //发送数据
-            byte[] receviedData = new byte[5 + 2 * numberToRead]; //接收数据
-            sp.ReceivedBytesThreshold = receviedData.Length;
+            byte[] receivedData = new byte[5 + 2 * numberToRead]; //接收数据
+            sp.ReceivedBytesThreshold = receivedData.Length;
             DateTime Time = new DateTime();
             if (sp.IsOpen)
             {
                 sp.DiscardInBuffer();
-                IsRecevied = false;
+                IsReceived = false;
                 sp.DiscardOutBuffer();
                 BuildSendData(ref sendData, deviceAddr, FunRead, registerAddr, numberToRead); //生成数据                
                 try
                 {
                     sp.Write(sendData, 0, sendData.Length); //发送数据
                     Time = DateTime.Now.AddMilliseconds(100);
-                    while (!IsRecevied)
+                    while (!IsReceived)
                     {
                         if (DateTime.Now > Time)
                         {
@@ -188,8 +188,8 @@ namespace WindowsFormsApplication1
                             return false;
                         }
                     }
-                    IsRecevied = false;
-                    GetReceviedData(ref receviedData);
+                    IsReceived = false;
+                    GetReceivedData(ref receivedData);
                 }
                 catch (Exception ex)
                 {
@@ -197,13 +197,13 @@ namespace WindowsFormsApplication1
                     return false;
                 }
 
-                if (CheckCRC(receviedData))
+                if (CheckCRC(receivedData))
                 {
                     for (int i = 0; i < numberToRead; i++)
                     {
-                        values[i] = (ushort)receviedData[(2 * i + 3)];
+                        values[i] = (ushort)receivedData[(2 * i + 3)];
                         values[i] <<= 8;
-                        values[i] += (ushort)receviedData[(2 * i + 4)];
+                        values[i] += (ushort)receivedData[(2 * i + 4)];
                     }
                     return true;
                 }
@@ -228,36 +228,36 @@ namespace WindowsFormsApplication1
         public bool ReadCode(byte deviceAddr, ref ushort[] values)
         {
             byte[] CRC = new byte[2];
-            byte[] sendData1 = new byte[12]; //发送数据
+            byte[] sendData = new byte[12]; //发送数据
             // 5 + 2 * 5 = 15 bytes.
-            byte[] receviedData = new byte[5 + 2 * 5]; //接收数据
-            sp.ReceivedBytesThreshold = receviedData.Length;
+            byte[] receivedData = new byte[5 + 2 * 5]; //接收数据
+            sp.ReceivedBytesThreshold = receivedData.Length;
             DateTime Time = new DateTime();
 
-            sendData1[0] = deviceAddr;
-            sendData1[1] = 0x11;
+            sendData[0] = deviceAddr;
+            sendData[1] = 0x11;
            
-            sendData1[2] = 0xFE;
-            sendData1[3] = 0xDC;
-            sendData1[4] = 0xBA;
-            sendData1[5] = 0x98;
-            sendData1[6] = 0x76;
-            sendData1[7] = 0x54;
-            sendData1[8] = 0x32;
-            sendData1[9] = 0x10;
-            GetCRC(ref CRC, sendData1);
-            sendData1[10] = CRC[0];
-            sendData1[11] = CRC[1];
+            sendData[2] = 0xFE;
+            sendData[3] = 0xDC;
+            sendData[4] = 0xBA;
+            sendData[5] = 0x98;
+            sendData[6] = 0x76;
+            sendData[7] = 0x54;
+            sendData[8] = 0x32;
+            sendData[9] = 0x10;
+            GetCRC(ref CRC, sendData);
+            sendData[10] = CRC[0];
+            sendData[11] = CRC[1];
             if (sp.IsOpen)
             {
                 sp.DiscardInBuffer();
-                IsRecevied = false;
+                IsReceived = false;
                 sp.DiscardOutBuffer(); 
                 try
                 {
-                    sp.Write(sendData1, 0, sendData1.Length); //发送数据
+                    sp.Write(sendData, 0, sendData.Length); //发送数据
                     Time = DateTime.Now.AddMilliseconds(800);
-                    while (!IsRecevied)
+                    while (!IsReceived)
                     {
                         if (DateTime.Now > Time)
                         {
@@ -265,8 +265,8 @@ namespace WindowsFormsApplication1
                             return false;
                         }
                     }
-                    IsRecevied = false;
-                    GetReceviedData(ref receviedData);
+                    IsReceived = false;
+                    GetReceivedData(ref receivedData);
                 }
                 catch (Exception ex)
                 {
@@ -274,13 +274,13 @@ namespace WindowsFormsApplication1
                     return false;
                 }
 
-                if (CheckCRC(receviedData))
+                if (CheckCRC(receivedData))
                 {
                     for (int i = 0; i < 5; i++)
                     {
-                        values[i] = (ushort)receviedData[(2 * i + 3)];
+                        values[i] = (ushort)receivedData[(2 * i + 3)];
                         values[i] <<= 8;
-                        values[i] += (ushort)receviedData[(2 * i + 4)];
+                        values[i] += (ushort)receivedData[(2 * i + 4)];
                     }
                     return true;
                 }
@@ -310,7 +310,7 @@ namespace WindowsFormsApplication1
                 return false;            
         }
 
-        private void GetReceviedData(ref byte[] receivedData)
+        private void GetReceivedData(ref byte[] receivedData)
         {
             for (int i = 0; i < receivedData.Length; i++)
                 receivedData[i] = (byte)sp.ReadByte();            
@@ -366,17 +366,17 @@ namespace WindowsFormsApplication1
             if (sp.IsOpen)
             {
                 sp.DiscardInBuffer();
-                IsRecevied = false;
+                IsReceived = false;
                 sp.DiscardOutBuffer(); 
                 // The frame is 7 header bytes (address, function, register hi/lo, count hi/lo,
                 // byte count), then 2n data bytes, then a 2-byte CRC, giving 9 + 2n. For n = 2
                 // that is 13 bytes.
-                byte[] sendData = new byte[9 + 2 * numberToWrite]; //FuctionCode = 16
+                byte[] sendData = new byte[9 + 2 * numberToWrite]; //FunctionCode = 16
                 // A function 16 reply echoes address, function, start register and count, plus the
                 // CRC, for 8 bytes in total.
-                byte[] receviedData = new byte[8]; //接收数据
+                byte[] receivedData = new byte[8]; //接收数据
                 DateTime Time = new DateTime();
-                sp.ReceivedBytesThreshold = receviedData.Length;
+                sp.ReceivedBytesThreshold = receivedData.Length;
                 // The byte count must fit in one byte, so numberToWrite above 127 wraps.
                 sendData[6] = (byte)(2 * numberToWrite);
                 for (int i = 0; i < numberToWrite; i++)
@@ -392,7 +392,7 @@ namespace WindowsFormsApplication1
                 {
                     sp.Write(sendData, 0, sendData.Length); //发送数据
                     Time = DateTime.Now.AddMilliseconds(1000);                   
-                    while (!IsRecevied)
+                    while (!IsReceived)
                     {
                         if (DateTime.Now > Time)
                         {
@@ -400,15 +400,15 @@ namespace WindowsFormsApplication1
                             return false;
                         }
                     }
-                    IsRecevied = false;
-                    GetReceviedData(ref receviedData);
+                    IsReceived = false;
+                    GetReceivedData(ref receivedData);
                 }
                 catch (Exception ex)
                 {
                     SpStatus = ex.Message;
                     return false;
                 }
-                if (CheckCRC(receviedData))
+                if (CheckCRC(receivedData))
                 {
                     SpStatus = "写入成功！";
                     return true;
@@ -434,9 +434,9 @@ namespace WindowsFormsApplication1
         {
             byte[] CRC = new byte[2];
             byte[] sendData = new byte[8]; //发送数据
-            byte[] receviedData = new byte[8]; //接收数据
+            byte[] receivedData = new byte[8]; //接收数据
             DateTime Time = new DateTime();
-            sp.ReceivedBytesThreshold = receviedData.Length;
+            sp.ReceivedBytesThreshold = receivedData.Length;
 
             sendData[0] = deviceAddr;
             sendData[1] = 0xbb;
@@ -450,13 +450,13 @@ namespace WindowsFormsApplication1
             if (sp.IsOpen)
             {
                 sp.DiscardInBuffer();
-                IsRecevied = false;
+                IsReceived = false;
                 sp.DiscardOutBuffer(); 
                 try
                 {
                     sp.Write(sendData, 0, sendData.Length); //发送数据
                     Time = DateTime.Now.AddMilliseconds(3000);
-                    while (!IsRecevied)
+                    while (!IsReceived)
                     {
                         if (DateTime.Now > Time)
                         {
@@ -464,8 +464,8 @@ namespace WindowsFormsApplication1
                             return false;
                         }
                     }
-                    IsRecevied = false;
-                    GetReceviedData(ref receviedData);
+                    IsReceived = false;
+                    GetReceivedData(ref receivedData);
                 }
                 catch (Exception ex)
                 {
@@ -473,7 +473,7 @@ namespace WindowsFormsApplication1
                     return false;
                 }
 
-                if (CheckCRC(receviedData))
+                if (CheckCRC(receivedData))
                 {
                     return true;
                 }
@@ -499,9 +499,9 @@ namespace WindowsFormsApplication1
             byte[] CRC = new byte[2];
             // 6 header bytes + 16 data bytes + 2 CRC bytes = 24.
             byte[] sendData = new byte[8 + 16]; //发送数据
-            byte[] receviedData = new byte[9]; //接收数据
+            byte[] receivedData = new byte[9]; //接收数据
             DateTime Time = new DateTime();
-            sp.ReceivedBytesThreshold = receviedData.Length;
+            sp.ReceivedBytesThreshold = receivedData.Length;
 
             sendData[0] = deviceAddr;
             sendData[1] = 0x11;
@@ -519,13 +519,13 @@ namespace WindowsFormsApplication1
             if (sp.IsOpen)
             {
                 sp.DiscardInBuffer();
-                IsRecevied = false;
+                IsReceived = false;
                 sp.DiscardOutBuffer(); 
                 try
                 {
                     sp.Write(sendData, 0, sendData.Length); //发送数据
                     Time = DateTime.Now.AddMilliseconds(800);
-                    while (!IsRecevied)
+                    while (!IsReceived)
                     {
                         if (DateTime.Now > Time)
                         {
@@ -533,8 +533,8 @@ namespace WindowsFormsApplication1
                             return false;
                         }
                     }
-                    IsRecevied = false;
-                    GetReceviedData(ref receviedData);
+                    IsReceived = false;
+                    GetReceivedData(ref receivedData);
                 }
                 catch (Exception ex)
                 {
@@ -542,7 +542,7 @@ namespace WindowsFormsApplication1
                     return false;
                 }
 
-                if (CheckCRC(receviedData))
+                if (CheckCRC(receivedData))
                 {
                     return true;
                 }
@@ -563,15 +563,15 @@ namespace WindowsFormsApplication1
         /// <summary>
         /// Same frame layout as Write, but the caller chooses the function code.
         /// </summary>
-        public bool Write1(byte deviceAddr,byte fuctcode, ushort registerAddr, ushort numberToWrite, byte[] values,ref ushort[]recv)
+        public bool Write1(byte deviceAddr,byte funCode, ushort registerAddr, ushort numberToWrite, byte[] values,ref ushort[]recv)
         {
             if (sp.IsOpen)
             {
                 sp.DiscardInBuffer();
-                IsRecevied = false;
+                IsReceived = false;
                 sp.DiscardOutBuffer(); //清空数据缓冲区
                 byte[] sendData = new byte[9 + 2 * numberToWrite]; //发送数据
-                byte[] receviedData = new byte[8]; //接收数据
+                byte[] receivedData = new byte[8]; //接收数据
                 DateTime Time = new DateTime();
                 sp.ReceivedBytesThreshold = recv.Length;
                 sendData[6] = (byte)(2*numberToWrite);
@@ -582,12 +582,12 @@ namespace WindowsFormsApplication1
                 }    
                 
              
-                BuildSendData(ref sendData, deviceAddr, fuctcode, registerAddr, numberToWrite);
+                BuildSendData(ref sendData, deviceAddr, funCode, registerAddr, numberToWrite);
                 try
                 {
                     sp.Write(sendData, 0, sendData.Length); //发送数据
                     Time = DateTime.Now.AddMilliseconds(1000);
-                    while (!IsRecevied)
+                    while (!IsReceived)
                     {
                         if (DateTime.Now > Time)
                         {
@@ -595,20 +595,20 @@ namespace WindowsFormsApplication1
                             return false;
                         }
                     }
-                    IsRecevied = false;
-                    GetReceviedData(ref receviedData);
+                    IsReceived = false;
+                    GetReceivedData(ref receivedData);
                 }
                 catch (Exception ex)
                 {
                     SpStatus = ex.Message;
                     return false;
                 }
-                if (CheckCRC(receviedData))
+                if (CheckCRC(receivedData))
                 {
                     SpStatus = "写入成功！";
-                    recv[0] = receviedData[4];
+                    recv[0] = receivedData[4];
                     recv[0] <<= 8;
-                    recv[0] += receviedData[5];
+                    recv[0] += receivedData[5];
                     return true;
                 }
                 else

@@ -17,7 +17,7 @@ namespace WindowsFormsApplication1
         byte DeviceAddr = 1;
 
         //波特率
-        int combobaudrare = 0;
+        int portbaudrate = 0;
 
         //校验位
         int Paritynum = 0;
@@ -43,7 +43,7 @@ namespace WindowsFormsApplication1
             // them on the main form later does not affect this form's connection until it is
             // opened again.
             portname = Form1.portname;                            //获取端口
-            combobaudrare = Form1.portbaudrate;                   //获取波特率
+            portbaudrate = Form1.portbaudrate;                   //获取波特率
             DeviceAddr = Form1.DeviceAddr;                        //获取从机号
             Paritynum = Form1.Paritynum;                          //获取校验位
 
@@ -51,7 +51,7 @@ namespace WindowsFormsApplication1
             // the port is created.
             _Thread_DE.addr = DeviceAddr;
 
-            _Thread_DE.mb_open(portname, combobaudrare, Paritynum);  //创建端口
+            _Thread_DE.mb_open(portname, portbaudrate, Paritynum);  //创建端口
             string[] row0 = new string[] { };
             string[] row1 = new string[] { };
             string[] row2 = new string[] { };

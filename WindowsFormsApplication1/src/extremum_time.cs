@@ -20,19 +20,19 @@ namespace WindowsFormsApplication1
 
         private byte DeviceAddr = 1;
         private Modbus mb = new Modbus();
-        int combobaudrare = 0;
+        int portbaudrate = 0;
         int Paritynum = 0;
 
         private void extremum_time_Load(object sender, EventArgs e)
         {
             portname = Form1.portname;
-            combobaudrare = Form1.portbaudrate;
+            portbaudrate = Form1.portbaudrate;
             Paritynum = Form1.Paritynum;
             DeviceAddr = Form1.DeviceAddr;
             // Port, baud rate, parity and device address are copied from Form1 when the window
             // loads. Changes made in Form1 afterwards do not reach this window until it is
             // reopened.
-            mb.Open(portname, combobaudrare, Paritynum);
+            mb.Open(portname, portbaudrate, Paritynum);
             //-----------------------------------------------//
             string[] row0 = { };
             string[] row1 = { };

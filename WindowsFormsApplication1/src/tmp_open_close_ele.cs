@@ -16,7 +16,7 @@ private string portname;
 		
 		private byte DeviceAddr=0x01;	
 	private Modbus mb=new Modbus();
-	int combobaudrare=0x00;//串口波特率 0-9600
+	int portbaudrate=0x00;//串口波特率 0-9600
 	bool tmp_open_close_ele_turn=false;
 	int Paritynum=0x00;//校验位属性
 	
@@ -28,11 +28,11 @@ private string portname;
 	// The serial settings come from Form1's static fields, so those must be set before this form
 	// loads.
 	portname=Form1.portname;//com1
-	combobaudrare=Form1.portbaudrate;
+	portbaudrate=Form1.portbaudrate;
 	Paritynum=Form1.Paritynum;
 	DeviceAddr=Form1.DeviceAddr;
 	// The port stays open until the form closes.
-	mb.Open(portname,combobaudrare,Paritynum);
+	mb.Open(portname,portbaudrate,Paritynum);
 	string[] strs1= new string[]{};string[] strs2= new string[]{};
 	string[] strs3= new string[]{};string[] strs4= new string[]{};
 	string[] strs5= new string[]{};string[] strs6= new string[]{};
@@ -137,8 +137,8 @@ private string portname;
 		// the link takes one request at a time.
 		if(tmp_open_close_ele_turn) return;
 		tmp_open_close_ele_turn=true;
-		System.Threading.Thread thread_2=new System.Threading.Thread(tmp_open_close_ele_num);
-		thread_2.Start();	//启动子线程
+		System.Threading.Thread thread=new System.Threading.Thread(tmp_open_close_ele_num);
+		thread.Start();	//启动子线程
 	}
 	
 	private void Form_FormClosed(object sender, System.EventArgs e){
