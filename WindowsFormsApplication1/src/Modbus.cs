@@ -142,9 +142,9 @@ namespace WindowsFormsApplication1
                         // Register data starts at index 3, after address, function and byte count,
                         // and each register is high byte first. values must hold at least
                         // numberToRead entries.
-                        values[i] = (ushort)receivedData[(2 * i + 3)];
+                        values[i] = receivedData[(2 * i + 3)];
                         values[i] <<= 8;
-                        values[i] += (ushort)receivedData[(2 * i + 4)];
+                        values[i] += receivedData[(2 * i + 4)];
                     }
                     return true;
                 }
@@ -201,9 +201,9 @@ namespace WindowsFormsApplication1
                 {
                     for (int i = 0; i < numberToRead; i++)
                     {
-                        values[i] = (ushort)receivedData[(2 * i + 3)];
+                        values[i] = receivedData[(2 * i + 3)];
                         values[i] <<= 8;
-                        values[i] += (ushort)receivedData[(2 * i + 4)];
+                        values[i] += receivedData[(2 * i + 4)];
                     }
                     return true;
                 }
@@ -278,9 +278,9 @@ namespace WindowsFormsApplication1
                 {
                     for (int i = 0; i < 5; i++)
                     {
-                        values[i] = (ushort)receivedData[(2 * i + 3)];
+                        values[i] = receivedData[(2 * i + 3)];
                         values[i] <<= 8;
-                        values[i] += (ushort)receivedData[(2 * i + 4)];
+                        values[i] += receivedData[(2 * i + 4)];
                     }
                     return true;
                 }

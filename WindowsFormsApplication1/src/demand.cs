@@ -127,7 +127,6 @@ namespace WindowsFormsApplication1
         private float ToFloat(UInt16 data, UInt16 data1)
         {
             byte[] Data = new byte[4];
-            float Temp;
 
             // GetBytes returns host byte order. The byte positions chosen below assume a
             // little-endian host.
@@ -146,8 +145,7 @@ namespace WindowsFormsApplication1
             // The result is a raw IEEE 754 reinterpretation. data = 0x3F80 and data1 = 0x0000 give
             // 1.0f, and 0x4120 with 0x0000 gives 10.0f. A NaN or infinity pattern from the meter
             // passes straight through. The caller's ToString() formats with the current culture.
-            Temp = BitConverter.ToSingle(Data, 0);
-            return Temp;
+            return BitConverter.ToSingle(Data, 0);
         }
         /// <summary>
         /// Fills the whole grid from the driver's read buffers. The columns are: 0 name, 1 this

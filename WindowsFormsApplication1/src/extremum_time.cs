@@ -225,15 +225,13 @@ namespace WindowsFormsApplication1
         private float ToFloat(ushort data, ushort data1)//转float
         {
             byte[] buff = new byte[4];
-            float r1;
             byte[] udata = BitConverter.GetBytes(data);
             byte[] udata1 = BitConverter.GetBytes(data1);
             buff[0] = udata1[0];
             buff[1] = udata1[1];
             buff[2] = udata[0];
             buff[3] = udata[1];
-            r1 = BitConverter.ToSingle(buff, 0);
-            return r1;
+            return BitConverter.ToSingle(buff, 0);
         }
        private void extremum_time_num()
         {
@@ -365,10 +363,8 @@ namespace WindowsFormsApplication1
         //--------------------------------------------------------------//
         private void button1_Click(object sender, EventArgs e)
         {
-            int ord = 0;
-            ord = comboBox1.SelectedIndex;
             extremum_time_0 = false;
-            switch (ord)
+            switch (comboBox1.SelectedIndex)
             {
                 case 0: extremum_time_l = 1; break;
                 case 1: extremum_time_l = 2; break;
