@@ -110,7 +110,7 @@ namespace _645ClearE
         /// </summary>
         static readonly Dictionary<int, int[]> Registers = new Dictionary<int, int[]>
         {
-            { 19, new[] { 0x0100, 35 } },               // monitoring: U, I, P, Q, S, PF, EP, In, DI, date and time (Form1.9.cs)
+            { 19, new[] { 0x0100, 35 } },               // monitoring: U, I, P, Q, S, PF, EP, In, DI, date and time (Form1.Common.cs)
             { 20, new[] { 0x000D, 1 } },                // initialise
             { 21, new[] { 0x000E, 3 } },                // gain calibration at PF 1.0: Un, Ib, Ec
             { 22, new[] { 0x0011, 3 } },                // phase calibration at PF 0.5: Un, Ib, Ec

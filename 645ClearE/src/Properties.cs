@@ -1,4 +1,4 @@
-// Form1.3.cs names this namespace; nothing in it is used.
+// Form1.BasicParameters.Designer.cs names this namespace; nothing in it is used.
 namespace _645ClearE.Properties
 {
 }
