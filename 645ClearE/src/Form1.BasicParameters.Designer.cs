@@ -716,7 +716,7 @@ namespace _645ClearE
             this.buttonReadTmp.TabIndex = 44;
             this.buttonReadTmp.Text = "读取";
             this.buttonReadTmp.UseVisualStyleBackColor = true;
-            this.buttonReadTmp.Click += new System.EventHandler(this.buttonReadSoft_Click);
+            this.buttonReadTmp.Click += new System.EventHandler(this.buttonReadTmp_Click);
             // 
             // groupBox9
             // 

@@ -46,7 +46,7 @@ namespace _645ClearE
             ovalShapeRead.FillColor = Color.Lime;
         }
 
-        private void PortFalshInit()
+        private void PortFlashInit()
         {
             ovalShapeWrite.FillColor = SystemColors.ButtonFace;
             ovalShapeRead.FillColor = SystemColors.ButtonFace;
@@ -79,7 +79,7 @@ namespace _645ClearE
             catch (Exception err)
             {
                 IsConnected = false;
-                PortFalshInit();
+                PortFlashInit();
                 MessageBox.Show(err.Message + " 请确定串口及地址设置！");
                 return false;
             }
@@ -215,7 +215,7 @@ namespace _645ClearE
             timer1.Enabled = false;
             IsConnected = false;
             Modbus.sp.Close();
-            PortFalshInit();
+            PortFlashInit();
             toolStripStatusPort.Text = "串口：未打开";
         }
 
@@ -234,7 +234,7 @@ namespace _645ClearE
             IsConnected = m.CheckResponse(response);
             if (!IsConnected)
             {
-                PortFalshInit();
+                PortFlashInit();
                 MessageBox.Show("没有回复或校验错误！");
                 return;
             }

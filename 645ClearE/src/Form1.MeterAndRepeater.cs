@@ -141,7 +141,7 @@ namespace _645ClearE
                 this.IsConnected = false;
 
                 //通信指示灯消隐
-                PortFalshInit();
+                PortFlashInit();
                 //提示
                 MessageBox.Show(ex.Message + " 请确定串口及地址设置！");
                 return;
@@ -211,7 +211,7 @@ namespace _645ClearE
                 this.IsConnected = false;
 
                 //通信指示灯消隐
-                PortFalshInit();
+                PortFlashInit();
                 //提示
                 MessageBox.Show(ex.Message + " 请确定串口及地址设置！");
                 return;
@@ -326,7 +326,7 @@ namespace _645ClearE
                 this.IsConnected = false;
 
                 //通信指示灯消隐
-                PortFalshInit();
+                PortFlashInit();
                 //提示
                 MessageBox.Show(ex.Message + " 请确定串口及地址设置！");
                 return;
@@ -356,7 +356,7 @@ namespace _645ClearE
         }
 
 
-        private void buttonReadSoft_Click(object sender, EventArgs e)
+        private void buttonReadTmp_Click(object sender, EventArgs e)
         {
             
 
@@ -394,7 +394,7 @@ namespace _645ClearE
                 this.IsConnected = false;
 
                 //通信指示灯消隐
-                PortFalshInit();
+                PortFlashInit();
                 //提示
                 MessageBox.Show(ex.Message + " 请确定串口及地址设置！");
                 return;
@@ -409,7 +409,7 @@ namespace _645ClearE
                     //定时器启动
                     this.timer1.Enabled = true;
                 }
-                this.ShowSoft(ressource);
+                this.ShowTmp(ressource);
                 this.IsConnected = true;
                 MessageBox.Show("读取成功！");
             }
@@ -422,7 +422,7 @@ namespace _645ClearE
             #endregion
             
         }
-        private void ShowSoft(byte[] res)
+        private void ShowTmp(byte[] res)
         {
             Double d;
             // Each temperature is a signed big-endian 16-bit value in tenths of a degree. The cast
@@ -473,7 +473,7 @@ namespace _645ClearE
                 this.IsConnected = false;
 
                 //通信指示灯消隐
-                PortFalshInit();
+                PortFlashInit();
                 //提示
                 MessageBox.Show(ex.Message + " 请确定串口及地址设置！");
                 return;
@@ -552,7 +552,7 @@ namespace _645ClearE
                 this.IsConnected = false;
 
                 //通信指示灯消隐
-                PortFalshInit();
+                PortFlashInit();
                 //提示
                 MessageBox.Show(ex.Message + " 请确定串口及地址设置！");
                 return;
@@ -622,7 +622,7 @@ namespace _645ClearE
                 this.IsConnected = false;
 
                 //通信指示灯消隐
-                PortFalshInit();
+                PortFlashInit();
                 //提示
                 MessageBox.Show(ex.Message + " 请确定串口及地址设置！");
                 return;
@@ -637,7 +637,7 @@ namespace _645ClearE
                     //定时器启动
                     this.timer1.Enabled = true;
                 }
-                this.ShowSoft1(ressource);
+                this.ShowSoftVer(ressource);
                 this.IsConnected = true;
                 MessageBox.Show("读取成功！");
             }
@@ -650,7 +650,7 @@ namespace _645ClearE
             #endregion
            
         }
-        private void ShowSoft1(byte[] res)
+        private void ShowSoftVer(byte[] res)
         {
             UInt16 n;
             // Bytes 3 and 4 hold the software ID, and bytes 7 and 8 hold the version. Bytes 5 and
@@ -711,7 +711,7 @@ namespace _645ClearE
                 this.IsConnected = false;
 
                 //通信指示灯消隐
-                PortFalshInit();
+                PortFlashInit();
                 //提示
                 MessageBox.Show(ex.Message + " 请确定串口及地址设置！");
                 return;
@@ -787,7 +787,7 @@ namespace _645ClearE
                 this.IsConnected = false;
 
                 //通信指示灯消隐
-                PortFalshInit();
+                PortFlashInit();
                 //提示
                 MessageBox.Show(ex.Message + " 请确定串口及地址设置！");
                 return;
@@ -874,7 +874,7 @@ namespace _645ClearE
                 this.IsConnected = false;
 
                 //通信指示灯消隐
-                PortFalshInit();
+                PortFlashInit();
                 //提示
                 MessageBox.Show(ex.Message + " 请确定串口及地址设置！");
                 return;
@@ -957,7 +957,7 @@ namespace _645ClearE
                 this.IsConnected = false;
 
                 //通信指示灯消隐
-                PortFalshInit();
+                PortFlashInit();
                 //提示
                 MessageBox.Show(ex.Message + " 请确定串口及地址设置！");
                 return;
@@ -1028,7 +1028,7 @@ namespace _645ClearE
                 this.IsConnected = false;
 
                 //通信指示灯消隐
-                PortFalshInit();
+                PortFlashInit();
                 //提示
                 MessageBox.Show(ex.Message + " 请确定串口及地址设置！");
                 return;
@@ -1109,7 +1109,7 @@ namespace _645ClearE
                 this.IsConnected = false;
 
                 //通信指示灯消隐
-                PortFalshInit();
+                PortFlashInit();
                 //提示
                 MessageBox.Show(ex.Message + " 请确定串口及地址设置！");
                 return;
@@ -1163,7 +1163,7 @@ namespace _645ClearE
                 this.IsConnected = false;
 
                 //通信指示灯消隐
-                PortFalshInit();
+                PortFlashInit();
                 //提示
                 MessageBox.Show(ex.Message + " 请确定串口及地址设置！");
                 return;
@@ -1239,7 +1239,7 @@ namespace _645ClearE
                 this.IsConnected = false;
 
                 //通信指示灯消隐
-                PortFalshInit();
+                PortFlashInit();
                 //提示
                 MessageBox.Show(ex.Message + " 请确定串口及地址设置！");
                 return;
@@ -1307,7 +1307,7 @@ namespace _645ClearE
                 this.IsConnected = false;
 
                 //通信指示灯消隐
-                PortFalshInit();
+                PortFlashInit();
                 //提示
                 MessageBox.Show(ex.Message + " 请确定串口及地址设置！");
                 return;
@@ -1420,7 +1420,7 @@ namespace _645ClearE
                 this.IsConnected = false;
 
                 //通信指示灯消隐
-                PortFalshInit();
+                PortFlashInit();
                 //提示
                 MessageBox.Show(ex.Message + " 请确定串口及地址设置！");
                 return;
@@ -1546,7 +1546,7 @@ namespace _645ClearE
                 this.IsConnected = false;
 
                 //通信指示灯消隐
-                PortFalshInit();
+                PortFlashInit();
                 //提示
                 MessageBox.Show(ex.Message + " 请确定串口及地址设置！");
                 return;
@@ -1611,7 +1611,7 @@ namespace _645ClearE
                 this.IsConnected = false;
 
                 //通信指示灯消隐
-                PortFalshInit();
+                PortFlashInit();
                 //提示
                 MessageBox.Show(ex.Message + " 请确定串口及地址设置！");
                 return;
@@ -1673,7 +1673,7 @@ namespace _645ClearE
                 this.IsConnected = false;
 
                 //通信指示灯消隐
-                PortFalshInit();
+                PortFlashInit();
                 //提示
                 MessageBox.Show(ex.Message + " 请确定串口及地址设置！");
                 return;

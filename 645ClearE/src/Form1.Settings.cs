@@ -87,7 +87,7 @@ namespace _645ClearE
             {
                 timer1.Enabled = false;
                 IsConnected = false;
-                PortFalshInit();
+                PortFlashInit();
                 MessageBox.Show(err.Message + " 请确定串口及地址设置！");
                 return;
             }
@@ -139,7 +139,7 @@ namespace _645ClearE
             {
                 timer1.Enabled = false;
                 IsConnected = false;
-                PortFalshInit();
+                PortFlashInit();
                 MessageBox.Show(err.Message + " 请确定串口及地址设置！");
                 return;
             }
@@ -196,7 +196,7 @@ namespace _645ClearE
             {
                 timer1.Enabled = false;
                 IsConnected = false;
-                PortFalshInit();
+                PortFlashInit();
                 MessageBox.Show(err.Message + " 请确定串口及地址设置！");
                 return;
             }
@@ -252,7 +252,7 @@ namespace _645ClearE
             {
                 timer1.Enabled = false;
                 IsConnected = false;
-                PortFalshInit();
+                PortFlashInit();
                 MessageBox.Show(err.Message + " 请确定串口及地址设置！");
                 return;
             }
@@ -350,7 +350,7 @@ namespace _645ClearE
             {
                 timer1.Enabled = false;
                 IsConnected = false;
-                PortFalshInit();
+                PortFlashInit();
                 MessageBox.Show(err.Message + " 请确定串口及地址设置！");
                 return;
             }
@@ -403,7 +403,7 @@ namespace _645ClearE
             {
                 timer1.Enabled = false;
                 IsConnected = false;
-                PortFalshInit();
+                PortFlashInit();
                 MessageBox.Show(err.Message + " 请确定串口及地址设置！");
                 return;
             }
@@ -519,7 +519,7 @@ namespace _645ClearE
             {
                 timer1.Enabled = false;
                 IsConnected = false;
-                PortFalshInit();
+                PortFlashInit();
                 MessageBox.Show(err.Message + " 请确定串口及地址设置！");
                 return;
             }
@@ -581,7 +581,7 @@ namespace _645ClearE
             {
                 timer1.Enabled = false;
                 IsConnected = false;
-                PortFalshInit();
+                PortFlashInit();
                 MessageBox.Show(err.Message + " 请确定串口及地址设置！");
                 return;
             }
@@ -699,7 +699,7 @@ namespace _645ClearE
             {
                 timer1.Enabled = false;
                 IsConnected = false;
-                PortFalshInit();
+                PortFlashInit();
                 MessageBox.Show(err.Message + " 请确定串口及地址设置！");
                 return;
             }
@@ -772,7 +772,7 @@ namespace _645ClearE
             {
                 timer1.Enabled = false;
                 IsConnected = false;
-                PortFalshInit();
+                PortFlashInit();
                 MessageBox.Show(err.Message + " 请确定串口及地址设置！");
                 return;
             }

@@ -200,7 +200,7 @@ namespace _645ClearE
             {
                 timer1.Enabled = false;
                 IsConnected = false;
-                PortFalshInit();
+                PortFlashInit();
                 MessageBox.Show(exc.Message + " 请确定串口及地址设置！");
                 return;
             }
@@ -630,7 +630,7 @@ namespace _645ClearE
             {
                 timer1.Enabled = false;
                 IsConnected = false;
-                PortFalshInit();
+                PortFlashInit();
                 MessageBox.Show(exc.Message + " 请确定串口及地址设置！");
                 return;
             }
@@ -676,7 +676,7 @@ namespace _645ClearE
             {
                 timer1.Enabled = false;
                 IsConnected = false;
-                PortFalshInit();
+                PortFlashInit();
                 MessageBox.Show(exc.Message + " 请确定串口及地址设置！");
                 return;
             }

@@ -439,7 +439,7 @@ namespace _645ClearE{
             {
                 timer1.Enabled = false;
                 IsConnected = false;
-                PortFalshInit();
+                PortFlashInit();
                 System.Windows.Forms.MessageBox.Show(err.Message + " 请确定串口及地址设置！");
                 return;
             }
@@ -512,7 +512,7 @@ namespace _645ClearE{
             {
                 timer1.Enabled = false;
                 IsConnected = false;
-                PortFalshInit();
+                PortFlashInit();
                 System.Windows.Forms.MessageBox.Show(err.Message + " 请确定串口及地址设置！");
                 return;
 
@@ -612,7 +612,7 @@ namespace _645ClearE{
             {
                 timer1.Enabled = false;
                 IsConnected = false;
-                PortFalshInit();
+                PortFlashInit();
                 System.Windows.Forms.MessageBox.Show(err.Message + " 请确定串口及地址设置！");
                 return;
             }
@@ -804,7 +804,7 @@ namespace _645ClearE{
             {
                 timer1.Enabled = false;
                 IsConnected = false;
-                PortFalshInit();
+                PortFlashInit();
                 System.Windows.Forms.MessageBox.Show(err.Message + " 请确定串口及地址设置！");
                 return;
             }
@@ -948,7 +948,7 @@ namespace _645ClearE{
             {
                 timer1.Enabled = false;
                 IsConnected = false;
-                PortFalshInit();
+                PortFlashInit();
                 System.Windows.Forms.MessageBox.Show(err.Message + " 请确定串口及地址设置！");
                 return;
 

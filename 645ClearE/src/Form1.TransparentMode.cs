@@ -55,7 +55,7 @@ namespace _645ClearE
             {
                 timer1.Enabled = false;                
                 IsConnected = false;            
-                PortFalshInit();
+                PortFlashInit();
                 MessageBox.Show(ex.Message + " 请确定串口及地址设置！");
                 return;
             }
@@ -129,7 +129,7 @@ namespace _645ClearE
             {
                 timer1.Enabled = false;
                 IsConnected = false;
-                PortFalshInit();
+                PortFlashInit();
                 MessageBox.Show(ex.Message + " 请确定串口及地址设置！");
                 return;
             }
@@ -190,7 +190,7 @@ namespace _645ClearE
             {
                 timer1.Enabled = false;
                 IsConnected = false;
-                PortFalshInit();
+                PortFlashInit();
                 MessageBox.Show(ex.Message + " 请确定串口及地址设置！");
                 return;
             }
