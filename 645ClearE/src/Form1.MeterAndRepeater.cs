@@ -185,10 +185,10 @@ namespace _645ClearE
 
             #region 读
             byte[] written = new byte[8];
-            byte[] reaource = new byte[7];
+            byte[] responseAEW100 = new byte[7];
             // The AEW98 reply is two bytes longer than the AEW100 reply. The buffer that matches
             // Parameters.IsAew100 is the one filled and checked.
-            byte[] ressource = new byte[9];//兼容AEW98
+            byte[] responseAEW98 = new byte[9];//兼容AEW98
 
             this.m.BuildSetMessage(43, ref written);
 
@@ -198,9 +198,9 @@ namespace _645ClearE
                 PortFlashWrite();
                 Thread.Sleep(20);
                 if (Parameters.IsAew100)
-                { this.m.GetResponse(ref reaource); }
+                { this.m.GetResponse(ref responseAEW100); }
                 else
-                { this.m.GetResponse(ref ressource); }
+                { this.m.GetResponse(ref responseAEW98); }
                 PortFlashRead();
             }
             catch (Exception ex)
@@ -221,7 +221,7 @@ namespace _645ClearE
 
             if (Parameters.IsAew100)
             {
-                if (!this.m.CheckResponse(reaource))
+                if (!this.m.CheckResponse(responseAEW100))
                 {
                     //提示
                     MessageBox.Show("没有回复或校验错误！");
@@ -230,7 +230,7 @@ namespace _645ClearE
             }
             else
             {
-                if (!this.m.CheckResponse(ressource))
+                if (!this.m.CheckResponse(responseAEW98))
                 {
                     //提示
                     MessageBox.Show("没有回复或校验错误！");
@@ -244,9 +244,9 @@ namespace _645ClearE
                 this.timer1.Enabled = true;
             }
             if (Parameters.IsAew100)
-            { this.ShowParity(reaource); }
+            { this.ShowParity(responseAEW100); }
             else
-            { this.ShowParity(ressource); }
+            { this.ShowParity(responseAEW98); }
             this.IsConnected = true;
             MessageBox.Show("读取成功！");
         }
@@ -374,7 +374,7 @@ namespace _645ClearE
 
             #region 读
             byte[] written = new byte[8];
-            byte[] ressource = new byte[11];
+            byte[] response = new byte[11];
 
             this.m.BuildSetMessage(46, ref written);
 
@@ -383,7 +383,7 @@ namespace _645ClearE
                 Modbus.sp.Write(written, 0, written.Length);
                 PortFlashWrite();
                 Thread.Sleep(20);
-                this.m.GetResponse(ref ressource);
+                this.m.GetResponse(ref response);
                 PortFlashRead();
             }
             catch (Exception ex)
@@ -402,14 +402,14 @@ namespace _645ClearE
 
             }
 
-            if (this.m.CheckResponse(ressource))
+            if (this.m.CheckResponse(response))
             {
                 if (Parameters.IsUse485)
                 {
                     //定时器启动
                     this.timer1.Enabled = true;
                 }
-                this.ShowTmp(ressource);
+                this.ShowTmp(response);
                 this.IsConnected = true;
                 MessageBox.Show("读取成功！");
             }
@@ -453,7 +453,7 @@ namespace _645ClearE
             #region 读
 
             byte[] written = new byte[8];
-            byte[] ressource = new byte[7];
+            byte[] response = new byte[7];
 
             this.m.BuildSetMessage(47, ref written);
 
@@ -462,7 +462,7 @@ namespace _645ClearE
                 Modbus.sp.Write(written, 0, written.Length);
                 PortFlashWrite();
                 Thread.Sleep(20);
-                this.m.GetResponse(ref ressource);
+                this.m.GetResponse(ref response);
                 PortFlashRead();
             }
             catch (Exception ex)
@@ -482,14 +482,14 @@ namespace _645ClearE
             }
             #endregion
 
-            if (this.m.CheckResponse(ressource))
+            if (this.m.CheckResponse(response))
             {
                 if (Parameters.IsUse485)
                 {
                     //定时器启动
                     this.timer1.Enabled = true;
                 }
-                this.ShowTmpEN(ressource);
+                this.ShowTmpEN(response);
                 this.IsConnected = true;
                 MessageBox.Show("读取成功！");
             }
@@ -532,7 +532,7 @@ namespace _645ClearE
             #region 读
 
             byte[] written = new byte[11];
-            byte[] ressource = new byte[8];
+            byte[] response = new byte[8];
 
             this.m.BuildSetMessage(48, ref written);
 
@@ -541,7 +541,7 @@ namespace _645ClearE
                 Modbus.sp.Write(written, 0, written.Length);
                 PortFlashWrite();
                 Thread.Sleep(20);
-                this.m.GetResponse(ref ressource);
+                this.m.GetResponse(ref response);
                 PortFlashRead();
             }
             catch (Exception ex)
@@ -561,7 +561,7 @@ namespace _645ClearE
             }
             #endregion
 
-            if (this.m.CheckResponse(ressource))
+            if (this.m.CheckResponse(response))
             {
                 if (Parameters.IsUse485)
                 {
@@ -602,7 +602,7 @@ namespace _645ClearE
 
             #region 读
             byte[] written = new byte[12];
-            byte[] ressource = new byte[15];
+            byte[] response = new byte[15];
 
             this.m.BuildSetMessage(45, ref written);
 
@@ -611,7 +611,7 @@ namespace _645ClearE
                 Modbus.sp.Write(written, 0, written.Length);
                 PortFlashWrite();
                 Thread.Sleep(20);
-                this.m.GetResponse(ref ressource);
+                this.m.GetResponse(ref response);
                 PortFlashRead();
             }
             catch (Exception ex)
@@ -630,14 +630,14 @@ namespace _645ClearE
 
             }
 
-            if (this.m.CheckResponse(ressource))
+            if (this.m.CheckResponse(response))
             {
                 if (Parameters.IsUse485)
                 {
                     //定时器启动
                     this.timer1.Enabled = true;
                 }
-                this.ShowSoftVer(ressource);
+                this.ShowSoftVer(response);
                 this.IsConnected = true;
                 MessageBox.Show("读取成功！");
             }
@@ -691,7 +691,7 @@ namespace _645ClearE
 
             #region 读
             byte[] written = new byte[8];
-            byte[] ressource = new byte[7];
+            byte[] response = new byte[7];
 
             this.m.BuildSetMessage(49, ref written);
 
@@ -700,7 +700,7 @@ namespace _645ClearE
                 Modbus.sp.Write(written, 0, written.Length);
                 PortFlashWrite();
                 Thread.Sleep(20);
-                this.m.GetResponse(ref ressource);
+                this.m.GetResponse(ref response);
                 PortFlashRead();
             }
             catch (Exception ex)
@@ -720,14 +720,14 @@ namespace _645ClearE
             }
             #endregion
 
-            if (this.m.CheckResponse(ressource))
+            if (this.m.CheckResponse(response))
             {
                 if (Parameters.IsUse485)
                 {
                     //定时器启动
                     this.timer1.Enabled = true;
                 }
-                this.ShowTmpPL(ressource);
+                this.ShowTmpPL(response);
                 this.IsConnected = true;
                 MessageBox.Show("读取成功！");
             }
@@ -767,7 +767,7 @@ namespace _645ClearE
             #region 读
 
             byte[] written = new byte[11];
-            byte[] ressource = new byte[8];
+            byte[] response = new byte[8];
 
             this.m.BuildSetMessage(50, ref written);
 
@@ -776,7 +776,7 @@ namespace _645ClearE
                 Modbus.sp.Write(written, 0, written.Length);
                 PortFlashWrite();
                 Thread.Sleep(20);
-                this.m.GetResponse(ref ressource);
+                this.m.GetResponse(ref response);
                 PortFlashRead();
             }
             catch (Exception ex)
@@ -796,7 +796,7 @@ namespace _645ClearE
             }
             #endregion
 
-            if (this.m.CheckResponse(ressource))
+            if (this.m.CheckResponse(response))
             {
                 if (Parameters.IsUse485)
                 {
@@ -845,7 +845,7 @@ namespace _645ClearE
 
             #region 读
             byte[] packet = new byte[8];
-            byte[] reponsepacket = new byte[7];
+            byte[] responsepacket = new byte[7];
             packet[0] = Convert.ToByte(Parameters.Address);//地址
             packet[1] = 3; //读
             packet[2] = 0x90;
@@ -863,7 +863,7 @@ namespace _645ClearE
                 Modbus.sp.Write(packet, 0, packet.Length);
                 PortFlashWrite();
                 Thread.Sleep(20);
-                this.m.GetResponse(ref reponsepacket);
+                this.m.GetResponse(ref responsepacket);
                 PortFlashRead();
             }
             catch (Exception ex)
@@ -883,12 +883,12 @@ namespace _645ClearE
             }
             #endregion
 
-            if (this.m.CheckResponse(reponsepacket))
+            if (this.m.CheckResponse(responsepacket))
             {
                 // The switch state is inverted between device and list. Register value 0 selects
                 // index 1, and any non-zero value selects index 0. button2 writes the same mapping
                 // in reverse.
-                if (reponsepacket[4] == 0) 开关状态.SelectedIndex = 1;
+                if (responsepacket[4] == 0) 开关状态.SelectedIndex = 1;
                 else 开关状态.SelectedIndex = 0;
                 // Unlike the handlers above, this one restarts the timer without checking
                 // Parameters.IsUse485.
@@ -925,7 +925,7 @@ namespace _645ClearE
             // This is a function 16 write of one register at 0x9007. Byte 6 is the data byte count
             // (2), and bytes 7 and 8 are the big-endian value.
             byte[] packet = new byte[11];
-            byte[] reponsepacket = new byte[8];
+            byte[] responsepacket = new byte[8];
             packet[0] = Convert.ToByte(Parameters.Address);//地址
             packet[1] = 16; //写
             packet[2] = 0x90;
@@ -946,7 +946,7 @@ namespace _645ClearE
                 Modbus.sp.Write(packet, 0, packet.Length);
                 PortFlashWrite();
                 Thread.Sleep(20);
-                this.m.GetResponse(ref reponsepacket);
+                this.m.GetResponse(ref responsepacket);
                 PortFlashRead();
             }
             catch (Exception ex)
@@ -966,7 +966,7 @@ namespace _645ClearE
             }
             #endregion
 
-            if (this.m.CheckResponse(reponsepacket))
+            if (this.m.CheckResponse(responsepacket))
             {
                 this.timer1.Enabled = true;
                 MessageBox.Show("设置成功！");
@@ -1001,7 +1001,7 @@ namespace _645ClearE
             // Seven registers from 0x9002 are read, giving 3 + 14 + 2 = 19 bytes. The low bytes at
             // offsets 4, 6 and 16 hold the spreading factor, the master channel and the slave
             // channel.
-            byte[] reponsepacket = new byte[19];
+            byte[] responsepacket = new byte[19];
             packet[0] = Convert.ToByte(Parameters.Address);//地址
             packet[1] = 3; //读
             packet[2] = 0x90;
@@ -1017,7 +1017,7 @@ namespace _645ClearE
                 Modbus.sp.Write(packet, 0, packet.Length);
                 PortFlashWrite();
                 Thread.Sleep(20);
-                this.m.GetResponse(ref reponsepacket);
+                this.m.GetResponse(ref responsepacket);
                 PortFlashRead();
             }
             catch (Exception ex)
@@ -1037,13 +1037,13 @@ namespace _645ClearE
             }
             #endregion
 
-            if (this.m.CheckResponse(reponsepacket))
+            if (this.m.CheckResponse(responsepacket))
             {
                 // The spreading-factor list starts at device value 6, so index = value - 6.
                 // button5 adds 6 back when writing.
-                this.扩频因子.SelectedIndex = reponsepacket[4] - 6;
-                this.主站频道.SelectedIndex = reponsepacket[6];
-                this.从站频道.SelectedIndex = reponsepacket[16];
+                this.扩频因子.SelectedIndex = responsepacket[4] - 6;
+                this.主站频道.SelectedIndex = responsepacket[6];
+                this.从站频道.SelectedIndex = responsepacket[16];
                 this.timer1.Enabled = true;
                 this.IsConnected = true;
                 MessageBox.Show("读取成功！");
@@ -1077,7 +1077,7 @@ namespace _645ClearE
             // Two function 16 writes go out in sequence with the same 13-byte buffer. The first
             // writes two registers at 0x9002: spreading factor and master channel.
             byte[] packet = new byte[13];
-            byte[] reponsepacket = new byte[8];
+            byte[] responsepacket = new byte[8];
             packet[0] = Convert.ToByte(Parameters.Address);//地址
             packet[1] = 16; //写
             packet[2] = 0x90;
@@ -1098,7 +1098,7 @@ namespace _645ClearE
                 Modbus.sp.Write(packet, 0, packet.Length);
                 PortFlashWrite();
                 Thread.Sleep(20);
-                this.m.GetResponse(ref reponsepacket);
+                this.m.GetResponse(ref responsepacket);
                 PortFlashRead();
             }
             catch (Exception ex)
@@ -1117,7 +1117,7 @@ namespace _645ClearE
 
             }
             #endregion
-            if (!this.m.CheckResponse(reponsepacket))
+            if (!this.m.CheckResponse(responsepacket))
             {
                 MessageBox.Show("未能成功设置！");
                 return;
@@ -1152,7 +1152,7 @@ namespace _645ClearE
                 Modbus.sp.Write(packet, 0, packet.Length);
                 PortFlashWrite();
                 Thread.Sleep(20);
-                this.m.GetResponse(ref reponsepacket);
+                this.m.GetResponse(ref responsepacket);
                 PortFlashRead();
             }
             catch (Exception ex)
@@ -1172,7 +1172,7 @@ namespace _645ClearE
             }
             #endregion
 
-            if (this.m.CheckResponse(reponsepacket))
+            if (this.m.CheckResponse(responsepacket))
             {
                 this.timer1.Enabled = true;
                 MessageBox.Show("设置成功！");
@@ -1206,7 +1206,7 @@ namespace _645ClearE
 
             #region 读
             byte[] packet = new byte[11];
-            byte[] reponsepacket = new byte[8];
+            byte[] responsepacket = new byte[8];
             packet[0] = Convert.ToByte(Parameters.Address);//地址
             packet[1] = 16; //写
             packet[2] = 0x90;
@@ -1228,7 +1228,7 @@ namespace _645ClearE
                 Modbus.sp.Write(packet, 0, packet.Length);
                 PortFlashWrite();
                 Thread.Sleep(20);
-                this.m.GetResponse(ref reponsepacket);
+                this.m.GetResponse(ref responsepacket);
                 PortFlashRead();
             }
             catch (Exception ex)
@@ -1248,7 +1248,7 @@ namespace _645ClearE
             }
             #endregion
 
-            if (this.m.CheckResponse(reponsepacket))
+            if (this.m.CheckResponse(responsepacket))
             {
                 this.timer1.Enabled = true;
                 MessageBox.Show("设置成功！");
@@ -1280,7 +1280,7 @@ namespace _645ClearE
 
             #region 读
             byte[] packet = new byte[8];
-            byte[] reponsepacket = new byte[7];
+            byte[] responsepacket = new byte[7];
             packet[0] = Convert.ToByte(Parameters.Address);//地址
             packet[1] = 3; //读
             packet[2] = 0x90;
@@ -1296,7 +1296,7 @@ namespace _645ClearE
                 Modbus.sp.Write(packet, 0, packet.Length);
                 PortFlashWrite();
                 Thread.Sleep(20);
-                this.m.GetResponse(ref reponsepacket);
+                this.m.GetResponse(ref responsepacket);
                 PortFlashRead();
             }
             catch (Exception ex)
@@ -1316,11 +1316,11 @@ namespace _645ClearE
             }
             #endregion
 
-            if (this.m.CheckResponse(reponsepacket))
+            if (this.m.CheckResponse(responsepacket))
             {
                 // Reading reverses the scaling: the register value times 10 is shown, so a text
                 // value that is not a multiple of 10 reads back rounded down.
-                超时时间.Text = ((reponsepacket[3] << 8 | reponsepacket[4]) * 10).ToString();
+                超时时间.Text = ((responsepacket[3] << 8 | responsepacket[4]) * 10).ToString();
                 this.timer1.Enabled = true;
                 this.IsConnected = true;
                 MessageBox.Show("读取成功！");
@@ -1388,7 +1388,7 @@ namespace _645ClearE
             byte[] written = new byte[8];
             // Seven registers from 0x01C1 are read: 3 header bytes + 14 data bytes + 2 CRC bytes =
             // 19.
-            byte[] ressource = new byte[19];//兼容AEW98
+            byte[] response = new byte[19];//兼容AEW98
             byte[] crc = new byte[2];
             String SNBuff = null;
             written[0] = Convert.ToByte(Parameters.Address);//地址
@@ -1409,7 +1409,7 @@ namespace _645ClearE
                 Modbus.sp.Write(written, 0, written.Length);
                 PortFlashWrite();
                 Thread.Sleep(20);
-                this.m.GetResponse(ref ressource);
+                this.m.GetResponse(ref response);
                 PortFlashRead();
             }
             catch (Exception ex)
@@ -1429,7 +1429,7 @@ namespace _645ClearE
             }
             #endregion
 
-            if (this.m.CheckResponse(ressource))
+            if (this.m.CheckResponse(response))
             {
                 if (Parameters.IsUse485)
                 {
@@ -1447,7 +1447,7 @@ namespace _645ClearE
                     
                     // The 14 data bytes start after address, function and byte count. They are
                     // decoded as ASCII, and NUL padding is shown as spaces.
-                    data[i] = ressource[3 + i];
+                    data[i] = response[3 + i];
                 }
                 str = Encoding.ASCII.GetString(data);
                 str = str.Replace("\0", " ");
@@ -1494,7 +1494,7 @@ namespace _645ClearE
             // This is a function 16 write of seven registers (14 bytes) at 0x01C1: 7 header bytes
             // + 14 data bytes + 2 CRC bytes = 23.
             byte[] written = new byte[23];
-            byte[] respoooo = new byte[8];
+            byte[] response = new byte[8];
 
             byte[] SNstr = new byte[14];
 
@@ -1535,7 +1535,7 @@ namespace _645ClearE
                 Modbus.sp.Write(written, 0, written.Length);
                 PortFlashWrite();
                 Thread.Sleep(20);
-                this.m.GetResponse(ref respoooo);
+                this.m.GetResponse(ref response);
                 PortFlashRead();
             }
             catch (Exception ex)
@@ -1555,7 +1555,7 @@ namespace _645ClearE
             }
             #endregion
 
-            if (this.m.CheckResponse(respoooo))
+            if (this.m.CheckResponse(response))
             {
                 if (Parameters.IsUse485)
                 {
@@ -1586,7 +1586,7 @@ namespace _645ClearE
 
             #region 读
             byte[] packet = new byte[8];
-            byte[] reponsepacket = new byte[7];
+            byte[] responsepacket = new byte[7];
             packet[0] = 0x00;//地址
             packet[1] = 3; //读
             packet[2] = 0x00;
@@ -1600,7 +1600,7 @@ namespace _645ClearE
                 Modbus.sp.Write(packet, 0, packet.Length);
                 PortFlashWrite();
                 Thread.Sleep(20);
-                this.m.GetResponse(ref reponsepacket);
+                this.m.GetResponse(ref responsepacket);
                 PortFlashRead();
             }
             catch (Exception ex)
@@ -1619,7 +1619,7 @@ namespace _645ClearE
 
             }
             #endregion
-            if (!this.m.CheckResponse(reponsepacket))
+            if (!this.m.CheckResponse(responsepacket))
             {
                 MessageBox.Show("没有回复或校验错误！");
                 return;
@@ -1629,8 +1629,8 @@ namespace _645ClearE
                 //定时器启动
                 this.timer1.Enabled = true;
             }
-            this.textBoxAddrToSet.Text = reponsepacket[4].ToString();
-            this.textBox1.Text = reponsepacket[4].ToString();
+            this.textBoxAddrToSet.Text = responsepacket[4].ToString();
+            this.textBox1.Text = responsepacket[4].ToString();
             this.IsConnected = true;
             MessageBox.Show("读取成功！");
         }
@@ -1648,7 +1648,7 @@ namespace _645ClearE
 
             #region 读
             byte[] packet = new byte[8];
-            byte[] reponsepacket = new byte[7];
+            byte[] responsepacket = new byte[7];
             packet[0] = 0x00;//地址
             packet[1] = 3; //读
             packet[2] = 0x90;
@@ -1662,7 +1662,7 @@ namespace _645ClearE
                 Modbus.sp.Write(packet, 0, packet.Length);
                 PortFlashWrite();
                 Thread.Sleep(20);
-                this.m.GetResponse(ref reponsepacket);
+                this.m.GetResponse(ref responsepacket);
                 PortFlashRead();
             }
             catch (Exception ex)
@@ -1681,7 +1681,7 @@ namespace _645ClearE
 
             }
             #endregion
-            if (!this.m.CheckResponse(reponsepacket))
+            if (!this.m.CheckResponse(responsepacket))
             {
                 MessageBox.Show("没有回复或校验错误！");
                 return;
@@ -1691,8 +1691,8 @@ namespace _645ClearE
                 //定时器启动
                 this.timer1.Enabled = true;
             }
-            this.textBoxAddrToSet.Text = reponsepacket[4].ToString();
-            this.textBox1.Text = reponsepacket[4].ToString();
+            this.textBoxAddrToSet.Text = responsepacket[4].ToString();
+            this.textBox1.Text = responsepacket[4].ToString();
             this.IsConnected = true;
             MessageBox.Show("读取成功！");
         }
