@@ -229,7 +229,7 @@ namespace _645ClearE
         {
             int i = 0;
             int k = 0;
-            int[] Temp = new int[28];
+            int[] inputValue = new int[28];
 
             // Text is trimmed before the empty test, so a box holding only spaces counts as empty
             // (code 1).
@@ -453,53 +453,53 @@ namespace _645ClearE
                     return i;
                 }
 
-                // Temp holds the 14 minutes in slots 0..13 and the 14 hours in slots 14..27. The
+                // inputValue holds the 14 minutes in slots 0..13 and the 14 hours in slots 14..27. The
                 // hour loop below relies on that +14 offset. Convert.ToInt16 still throws
                 // OverflowException for digit strings above 32767, such as "99999", and that
                 // exception is not caught in this method.
-                Temp[0] = Convert.ToInt16(textBoxMinute1_S1.Text);
-                Temp[1] = Convert.ToInt16(textBoxMinute2_S1.Text);
-                Temp[2] = Convert.ToInt16(textBoxMinute3_S1.Text);
-                Temp[3] = Convert.ToInt16(textBoxMinute4_S1.Text);
-                Temp[4] = Convert.ToInt16(textBoxMinute5_S1.Text);
-                Temp[5] = Convert.ToInt16(textBoxMinute6_S1.Text);
-                Temp[6] = Convert.ToInt16(textBoxMinute7_S1.Text);
-                Temp[7] = Convert.ToInt16(textBoxMinute8_S1.Text);
-                Temp[8] = Convert.ToInt16(textBoxMinute9_S1.Text);
-                Temp[9] = Convert.ToInt16(textBoxMinute10_S1.Text);
-                Temp[10] = Convert.ToInt16(textBoxMinute11_S1.Text);
-                Temp[11] = Convert.ToInt16(textBoxMinute12_S1.Text);
-                Temp[12] = Convert.ToInt16(textBoxMinute13_S1.Text);
-                Temp[13] = Convert.ToInt16(textBoxMinute14_S1.Text);
-                Temp[14] = Convert.ToInt16(textBoxHour1_S1.Text);
-                Temp[15] = Convert.ToInt16(textBoxHour2_S1.Text);
-                Temp[16] = Convert.ToInt16(textBoxHour3_S1.Text);
-                Temp[17] = Convert.ToInt16(textBoxHour4_S1.Text);
-                Temp[18] = Convert.ToInt16(textBoxHour5_S1.Text);
-                Temp[19] = Convert.ToInt16(textBoxHour6_S1.Text);
-                Temp[20] = Convert.ToInt16(textBoxHour7_S1.Text);
-                Temp[21] = Convert.ToInt16(textBoxHour8_S1.Text);
-                Temp[22] = Convert.ToInt16(textBoxHour9_S1.Text);
-                Temp[23] = Convert.ToInt16(textBoxHour10_S1.Text);
-                Temp[24] = Convert.ToInt16(textBoxHour11_S1.Text);
-                Temp[25] = Convert.ToInt16(textBoxHour12_S1.Text);
-                Temp[26] = Convert.ToInt16(textBoxHour13_S1.Text);
-                Temp[27] = Convert.ToInt16(textBoxHour14_S1.Text);
+                inputValue[0] = Convert.ToInt16(textBoxMinute1_S1.Text);
+                inputValue[1] = Convert.ToInt16(textBoxMinute2_S1.Text);
+                inputValue[2] = Convert.ToInt16(textBoxMinute3_S1.Text);
+                inputValue[3] = Convert.ToInt16(textBoxMinute4_S1.Text);
+                inputValue[4] = Convert.ToInt16(textBoxMinute5_S1.Text);
+                inputValue[5] = Convert.ToInt16(textBoxMinute6_S1.Text);
+                inputValue[6] = Convert.ToInt16(textBoxMinute7_S1.Text);
+                inputValue[7] = Convert.ToInt16(textBoxMinute8_S1.Text);
+                inputValue[8] = Convert.ToInt16(textBoxMinute9_S1.Text);
+                inputValue[9] = Convert.ToInt16(textBoxMinute10_S1.Text);
+                inputValue[10] = Convert.ToInt16(textBoxMinute11_S1.Text);
+                inputValue[11] = Convert.ToInt16(textBoxMinute12_S1.Text);
+                inputValue[12] = Convert.ToInt16(textBoxMinute13_S1.Text);
+                inputValue[13] = Convert.ToInt16(textBoxMinute14_S1.Text);
+                inputValue[14] = Convert.ToInt16(textBoxHour1_S1.Text);
+                inputValue[15] = Convert.ToInt16(textBoxHour2_S1.Text);
+                inputValue[16] = Convert.ToInt16(textBoxHour3_S1.Text);
+                inputValue[17] = Convert.ToInt16(textBoxHour4_S1.Text);
+                inputValue[18] = Convert.ToInt16(textBoxHour5_S1.Text);
+                inputValue[19] = Convert.ToInt16(textBoxHour6_S1.Text);
+                inputValue[20] = Convert.ToInt16(textBoxHour7_S1.Text);
+                inputValue[21] = Convert.ToInt16(textBoxHour8_S1.Text);
+                inputValue[22] = Convert.ToInt16(textBoxHour9_S1.Text);
+                inputValue[23] = Convert.ToInt16(textBoxHour10_S1.Text);
+                inputValue[24] = Convert.ToInt16(textBoxHour11_S1.Text);
+                inputValue[25] = Convert.ToInt16(textBoxHour12_S1.Text);
+                inputValue[26] = Convert.ToInt16(textBoxHour13_S1.Text);
+                inputValue[27] = Convert.ToInt16(textBoxHour14_S1.Text);
 
                 // Minutes must be 0..59. Digit-only input cannot be negative, so only the upper
                 // bound is tested. For example, "60" returns 3.
                 for (i = 0; i < 14; i++)		//检查时段表分钟是否正确
                 {
-                    if (Temp[i] > 59)
+                    if (inputValue[i] > 59)
                     {
                         k = 3;
                         return k;
                     }
                 }
-                // Hours must be 0..23. For example, "24" returns 4. Period 14 maps to Temp[27].
+                // Hours must be 0..23. For example, "24" returns 4. Period 14 maps to inputValue[27].
                 for (i = 0; i < 14; i++)		//检查时段表小时是否正确
                 {
-                    if (Temp[i + 14] > 23)
+                    if (inputValue[i + 14] > 23)
                     {
                         k = 4;
                         return k;
@@ -572,31 +572,31 @@ namespace _645ClearE
         /// </summary>
         private void buttonSetSched1_Click(object sender, System.EventArgs e)
         {
-            int Temp = 0;
+            int checkResult = 0;
 
             if (!CheckAddr()) return;
 
             // Validation runs before anything touches the port or Parameters.TimeSchedule. A
             // rejected input leaves both unchanged.
-            Temp = CheckTimeScheSet1();
+            checkResult = CheckTimeScheSet1();
             // Each code from CheckTimeScheSet1 maps to its own message. Code 0 falls through to
             // the write. An unlisted code would also fall through.
-            if (Temp == 2)
+            if (checkResult == 2)
             {
                 MessageBox.Show("请确认输入的时段表不包含其他字符！");
                 return;
             }
-            else if (Temp == 1)
+            else if (checkResult == 1)
             {
                 MessageBox.Show("请确认已输入时段表！");
                 return;
             }
-            else if (Temp == 3)
+            else if (checkResult == 3)
             {
                 MessageBox.Show("请确认已输入正确的分钟！");
                 return;
             }
-            else if (Temp == 4)
+            else if (checkResult == 4)
             {
                 MessageBox.Show("请确认已输入正确的时间！");
                 return;

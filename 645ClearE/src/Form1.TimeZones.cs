@@ -382,30 +382,30 @@ namespace _645ClearE{
         /// </summary>
         private void buttonSetSched2_Click(object sender, System.EventArgs e)
         {
-            int IsSet2 = 0;
+            int checkResult = 0;
             if (!CheckAddr())
             {
                 return;
             }
 
-            IsSet2 = CheckTimeScheSet2();
+            checkResult = CheckTimeScheSet2();
 
-            if (IsSet2 == 2)
+            if (checkResult == 2)
             {
                 System.Windows.Forms.MessageBox.Show("请确认输入的时段表不包含其他字符！");
                 return;
             }
-            if (IsSet2 == 1)
+            if (checkResult == 1)
             {
                 System.Windows.Forms.MessageBox.Show("请确认已输入时段表！");
                 return;
             }
-            if (IsSet2 == 3)
+            if (checkResult == 3)
             {
                 System.Windows.Forms.MessageBox.Show("请确认已输入正确的分钟！");
                 return;
             }
-            if (IsSet2 == 4)
+            if (checkResult == 4)
             {
                 System.Windows.Forms.MessageBox.Show("请确认已输入正确的时间！");
                 return;
@@ -561,31 +561,31 @@ namespace _645ClearE{
         /// </summary>
         private void buttonSetTimeZone_Click(object sender, System.EventArgs e)
         {
-            int IsSet2 = 0;
+            int checkResult = 0;
             if (!CheckAddr())
             {
                 return;
             }
 
-            IsSet2 = CheckTimeZoneSet();
+            checkResult = CheckTimeZoneSet();
 
-            if (IsSet2 == 2)
+            if (checkResult == 2)
             {
                 System.Windows.Forms.MessageBox.Show("请确认输入的表号不包含其他字符！");
                 return;
             }
 
-            if (IsSet2 == 1)
+            if (checkResult == 1)
             {
                 System.Windows.Forms.MessageBox.Show("请确认已输入日期！");
                 return;
             }
-            if (IsSet2 == 3)
+            if (checkResult == 3)
             {
                 System.Windows.Forms.MessageBox.Show("请确认已输入正确的日子！");
                 return;
             }
-            if (IsSet2 == 4)
+            if (checkResult == 4)
             {
                 System.Windows.Forms.MessageBox.Show("请确认已输入正确的月！");
                 return;
