@@ -421,18 +421,18 @@ namespace _645ClearE{
             Modbus.sp.DiscardInBuffer();
             // The request is 51 bytes and the reply 8. These lengths must match what
             // BuildSetMessage(37) produces and what the meter returns for this command.
-            Byte[] par = new byte[51];
-            Byte[] bb = new byte[8];
-            m.BuildSetMessage(37, ref par);
+            Byte[] request = new byte[51];
+            Byte[] response = new byte[8];
+            m.BuildSetMessage(37, ref request);
 
             try
             {
-                Modbus.sp.Write(par, 0, par.Length);
+                Modbus.sp.Write(request, 0, request.Length);
                 PortFlashWrite();
                 // This short pause gives the meter time to start replying before GetResponse
                 // reads.
                 System.Threading.Thread.Sleep(20);
-                m.GetResponse(ref bb);
+                m.GetResponse(ref response);
                 PortFlashRead();
             }
             catch (Exception err)
@@ -444,7 +444,7 @@ namespace _645ClearE{
                 return;
             }
 
-            if (m.CheckResponse(bb))
+            if (m.CheckResponse(response))
             {
                 // Polling resumes only when 485 mode is on. The time-zone handlers below restart
                 // the timer unconditionally instead.
@@ -497,15 +497,15 @@ namespace _645ClearE{
             Modbus.sp.DiscardInBuffer();
             // The read request is 8 bytes. The reply length of 17 matches the 3-byte header, 12
             // bytes of zones and 2 trailing bytes.
-            Byte[] par = new byte[8];
-            Byte[] bb = new byte[17];
-            m.BuildSetMessage(38, ref par);
+            Byte[] request = new byte[8];
+            Byte[] response = new byte[17];
+            m.BuildSetMessage(38, ref request);
             try
             {
-                Modbus.sp.Write(par, 0, par.Length);
+                Modbus.sp.Write(request, 0, request.Length);
                 PortFlashWrite();
                 System.Threading.Thread.Sleep(20);
-                m.GetResponse(ref bb);
+                m.GetResponse(ref response);
                 PortFlashRead();
             }
             catch (Exception err)
@@ -517,10 +517,10 @@ namespace _645ClearE{
                 return;
 
             }
-            if (m.CheckResponse(bb))
+            if (m.CheckResponse(response))
             {
                 timer1.Enabled = true;
-                ShowTimeZone(bb);
+                ShowTimeZone(response);
                 IsConnected = true;
                 System.Windows.Forms.MessageBox.Show("读取时区表成功！");
             }
@@ -596,16 +596,16 @@ namespace _645ClearE{
             Modbus.sp.DiscardInBuffer();
             // The set-zones request is 21 bytes and the reply is an 8-byte acknowledgement, as
             // with the schedule write.
-            Byte[] par = new byte[21];
-            Byte[] bb = new byte[8];
-            m.BuildSetMessage(39, ref par);
+            Byte[] request = new byte[21];
+            Byte[] response = new byte[8];
+            m.BuildSetMessage(39, ref request);
 
             try
             {
-                Modbus.sp.Write(par, 0, par.Length);
+                Modbus.sp.Write(request, 0, request.Length);
                 PortFlashWrite();
                 System.Threading.Thread.Sleep(20);
-                m.GetResponse(ref bb);
+                m.GetResponse(ref response);
                 PortFlashRead();
             }
             catch (Exception err)
@@ -616,7 +616,7 @@ namespace _645ClearE{
                 System.Windows.Forms.MessageBox.Show(err.Message + " 请确定串口及地址设置！");
                 return;
             }
-            if (m.CheckResponse(bb))
+            if (m.CheckResponse(response))
             {
                 timer1.Enabled = true;
                 IsConnected = true;
@@ -786,18 +786,18 @@ namespace _645ClearE{
             timer1.Enabled = false;
             Modbus.sp.DiscardOutBuffer();
             Modbus.sp.DiscardInBuffer();
-            Byte[] par = new byte[8];
+            Byte[] request = new byte[8];
             // The 85-byte reply holds twenty 4-byte totals after a 3-byte header, plus 2 trailing
             // bytes.
-            Byte[] bb = new byte[85];
-            m.BuildSetMessage(40, ref par);
+            Byte[] response = new byte[85];
+            m.BuildSetMessage(40, ref request);
 
             try
             {
-                Modbus.sp.Write(par, 0, par.Length);
+                Modbus.sp.Write(request, 0, request.Length);
                 PortFlashWrite();
                 System.Threading.Thread.Sleep(20);
-                m.GetResponse(ref bb);
+                m.GetResponse(ref response);
                 PortFlashRead();
             }
             catch (Exception err)
@@ -808,14 +808,14 @@ namespace _645ClearE{
                 System.Windows.Forms.MessageBox.Show(err.Message + " 请确定串口及地址设置！");
                 return;
             }
-            if (m.CheckResponse(bb))
+            if (m.CheckResponse(response))
             {
                 if (Parameters.IsUse485)
                 {
                     timer1.Enabled = true;
                 }
 
-                ShowTariffE(bb);
+                ShowTariffE(response);
                 IsConnected = true;
                 System.Windows.Forms.MessageBox.Show("读取成功！");
             }
@@ -831,91 +831,91 @@ namespace _645ClearE{
         /// last one ends at offset 82. The 85-byte reply in buttonReadTariffE_Click leaves room for
         /// exactly these plus two trailing bytes.
         /// </summary>
-        private void ShowTariffE(Byte[] bb)
+        private void ShowTariffE(Byte[] response)
         {
             // Each total is four bytes, high byte first, scaled by 100. For example bytes 00 00 30
             // 39 give 12345, which is shown as 123.45. A value with the top bit set comes out
             // negative, because the shift is done in int.
-            EP = ((bb[3] << 24) | (bb[4] << 16) | (bb[5] << 8) | bb[6]);
+            EP = ((response[3] << 24) | (response[4] << 16) | (response[5] << 8) | response[6]);
             // The division is fractional only if EP is a floating-point field. If EP were an
             // integer, the two decimal places shown would always be zero.
             EP /= 100;
             textBoxEP_F1.Text = EP.ToString("f2");
 
-            EP = ((bb[7] << 24) | (bb[8] << 16) | (bb[9] << 8) | bb[10]);
+            EP = ((response[7] << 24) | (response[8] << 16) | (response[9] << 8) | response[10]);
             EP /= 100;
             textBoxEP_F2.Text = EP.ToString("f2");
 
-            EP = ((bb[11] << 24) | (bb[12] << 16) | (bb[13] << 8) | bb[14]);
+            EP = ((response[11] << 24) | (response[12] << 16) | (response[13] << 8) | response[14]);
             EP /= 100;
             textBoxEP_F3.Text = EP.ToString("f2");
 
-            EP = ((bb[15] << 24) | (bb[16] << 16) | (bb[17] << 8) | bb[18]);
+            EP = ((response[15] << 24) | (response[16] << 16) | (response[17] << 8) | response[18]);
             EP /= 100;
             textBoxEP_F4.Text = EP.ToString("f2");
 
-            EP = ((bb[19] << 24) | (bb[20] << 16) | (bb[21] << 8) | bb[22]);
+            EP = ((response[19] << 24) | (response[20] << 16) | (response[21] << 8) | response[22]);
             EP /= 100;
             textBoxEPI_F1.Text = EP.ToString("f2");
 
-            EP = ((bb[23] << 24) | (bb[24] << 16) | (bb[25] << 8) | bb[26]);
+            EP = ((response[23] << 24) | (response[24] << 16) | (response[25] << 8) | response[26]);
             EP /= 100;
             textBoxEPI_F2.Text = EP.ToString("f2");
 
-            EP = ((bb[27] << 24) | (bb[28] << 16) | (bb[29] << 8) | bb[30]);
+            EP = ((response[27] << 24) | (response[28] << 16) | (response[29] << 8) | response[30]);
             EP /= 100;
             textBoxEPI_F3.Text = EP.ToString("f2");
 
-            EP = ((bb[31] << 24) | (bb[32] << 16) | (bb[33] << 8) | bb[34]);
+            EP = ((response[31] << 24) | (response[32] << 16) | (response[33] << 8) | response[34]);
             EP /= 100;
             textBoxEPI_F4.Text = EP.ToString("f2");
 
-            EP = ((bb[35] << 24) | (bb[36] << 16) | (bb[37] << 8) | bb[38]);
+            EP = ((response[35] << 24) | (response[36] << 16) | (response[37] << 8) | response[38]);
             EP /= 100;
             textBoxEPE_F1.Text = EP.ToString("f2");
 
-            EP = ((bb[39] << 24) | (bb[40] << 16) | (bb[41] << 8) | bb[42]);
+            EP = ((response[39] << 24) | (response[40] << 16) | (response[41] << 8) | response[42]);
             EP /= 100;
             textBoxEPE_F2.Text = EP.ToString("f2");
 
-            EP = ((bb[43] << 24) | (bb[44] << 16) | (bb[45] << 8) | bb[46]);
+            EP = ((response[43] << 24) | (response[44] << 16) | (response[45] << 8) | response[46]);
             EP /= 100;
             textBoxEPE_F3.Text = EP.ToString("f2");
 
-            EP = ((bb[47] << 24) | (bb[48] << 16) | (bb[49] << 8) | bb[50]);
+            EP = ((response[47] << 24) | (response[48] << 16) | (response[49] << 8) | response[50]);
             EP /= 100;
             textBoxEPE_F4.Text = EP.ToString("f2");
 
-            EP = ((bb[51] << 24) | (bb[52] << 16) | (bb[53] << 8) | bb[54]);
+            EP = ((response[51] << 24) | (response[52] << 16) | (response[53] << 8) | response[54]);
             EP /= 100;
             textBoxEQI_F1.Text = EP.ToString("f2");
 
-            EP = ((bb[55] << 24) | (bb[56] << 16) | (bb[57] << 8) | bb[58]);
+            EP = ((response[55] << 24) | (response[56] << 16) | (response[57] << 8) | response[58]);
             EP /= 100;
             textBoxEQI_F2.Text = EP.ToString("f2");
 
-            EP = ((bb[59] << 24) | (bb[60] << 16) | (bb[61] << 8) | bb[62]);
+            EP = ((response[59] << 24) | (response[60] << 16) | (response[61] << 8) | response[62]);
             EP /= 100;
             textBoxEQI_F3.Text = EP.ToString("f2");
 
-            EP = ((bb[63] << 24) | (bb[64] << 16) | (bb[65] << 8) | bb[66]);
+            EP = ((response[63] << 24) | (response[64] << 16) | (response[65] << 8) | response[66]);
             EP /= 100;
             textBoxEQI_F4.Text = EP.ToString("f2");
 
 
-            EP = ((bb[67] << 24) | (bb[68] << 16) | (bb[69] << 8) | bb[70]);
+            EP = ((response[67] << 24) | (response[68] << 16) | (response[69] << 8) | response[70]);
             EP /= 100;
             textBoxEQE_F1.Text = EP.ToString("f2");
 
-            EP = ((bb[71] << 24) | (bb[72] << 16) | (bb[73] << 8) | bb[74]);
+            EP = ((response[71] << 24) | (response[72] << 16) | (response[73] << 8) | response[74]);
             EP /= 100;
             textBoxEQE_F2.Text = EP.ToString("f2");
 
-            EP = ((bb[75] << 24) | (bb[76] << 16) | (bb[77] << 8) | bb[78]);
+            EP = ((response[75] << 24) | (response[76] << 16) | (response[77] << 8) | response[78]);
             EP /= 100;
             textBoxEQE_F3.Text = EP.ToString("f2");
 
-            EP = ((bb[79] << 24) | (bb[80] << 16) | (bb[81] << 8) | bb[82]);
+            EP = ((response[79] << 24) | (response[80] << 16) | (response[81] << 8) | response[82]);
             EP /= 100;
             textBoxEQE_F4.Text = EP.ToString("f2");
 
@@ -931,17 +931,17 @@ namespace _645ClearE{
             timer1.Enabled = false;
             Modbus.sp.DiscardOutBuffer();
             Modbus.sp.DiscardInBuffer();
-            Byte[] par = new byte[8];
+            Byte[] request = new byte[8];
             // The 11-byte reply is a 3-byte header, a 6-byte meter number and 2 trailing bytes.
-            Byte[] bb = new byte[11];
-            m.BuildSetMessage(41, ref par);
+            Byte[] response = new byte[11];
+            m.BuildSetMessage(41, ref request);
 
             try
             {
-                Modbus.sp.Write(par, 0, par.Length);
+                Modbus.sp.Write(request, 0, request.Length);
                 PortFlashWrite();
                 System.Threading.Thread.Sleep(20);
-                m.GetResponse(ref bb);
+                m.GetResponse(ref response);
                 PortFlashRead();
             }
             catch (Exception err)
@@ -953,13 +953,13 @@ namespace _645ClearE{
                 return;
 
             }
-            if (m.CheckResponse(bb))
+            if (m.CheckResponse(response))
             {
                 if (Parameters.IsUse485)
                 {
                     timer1.Enabled = true;
                 }
-                ShowMeterID(bb);
+                ShowMeterID(response);
                 IsConnected = true;
                 System.Windows.Forms.MessageBox.Show("读取成功！");
             }
@@ -975,7 +975,7 @@ namespace _645ClearE{
         /// bytes are laid out as digits, so hex printing reproduces the decimal-looking meter
         /// number.
         /// </summary>
-        private void ShowMeterID(Byte[] bb)
+        private void ShowMeterID(Byte[] response)
         {
             string s = "";
 
@@ -983,7 +983,7 @@ namespace _645ClearE{
             {
                 // "X2" keeps the leading zero, so byte 0x05 gives "05" and the string length stays
                 // fixed at 12.
-                s = s + bb[i+3].ToString("X2");
+                s = s + response[i+3].ToString("X2");
             }
 
             textBoxMeterID.Text = s;
