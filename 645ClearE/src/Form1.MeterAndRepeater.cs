@@ -18,7 +18,7 @@ namespace _645ClearE
         {
             int n = 0;
             int err = 0;
-            char i;
+            char c;
             //是否为空
             if (this.textBoxMeterID.Text.Trim() == "")
             {
@@ -33,11 +33,11 @@ namespace _645ClearE
             for (int j = 0; j < strMeterID.Length; j++)
             {
                 
-                i = strMeterID[j];
+                c = strMeterID[j];
                 
                 // Every non-digit character is counted. This rejects signs, spaces inside the text
                 // and full-width digits, since only ASCII '0' to '9' pass.
-                if ((i < '0') || (i > '9'))
+                if ((c < '0') || (c > '9'))
                 {
                     err++;
                 }
@@ -69,12 +69,12 @@ namespace _645ClearE
             // The padded text is written back into the text box, so the user sees the zero-filled
             // meter number after setting it.
             this.textBoxMeterID.Text = strBuff + this.textBoxMeterID.Text;
-            for (int i = 0, j = 0; i < 6; i++, j++)
+            for (int i = 0; i < 6; i++)
             {
                 // Packs each two-digit decimal pair into one BCD byte, tens in the high nibble and
                 // units in the low. For example "47" gives 4*16+7 = 0x47. Byte i comes from
                 // characters 2i and 2i+1, so the first pair becomes MeterIDToSet[0].
-                Parameters.MeterIDToSet[i] = (byte)((Int32)(Convert.ToInt16((this.textBoxMeterID.Text).Substring(i * 2, 2)) / (Int32)10) * 16 + Convert.ToInt16((this.textBoxMeterID.Text).Substring(i * 2, 2)) % (Int32)10);
+                Parameters.MeterIDToSet[i] = (byte)(Convert.ToInt16(this.textBoxMeterID.Text.Substring(i * 2, 2)) / 10 * 16 + Convert.ToInt16(this.textBoxMeterID.Text.Substring(i * 2, 2)) % 10);
             }
         }
         
@@ -503,11 +503,9 @@ namespace _645ClearE
         }
         private void ShowTmpEN(byte[] res)
         {
-            UInt16 n;
             // The big-endian register value is used directly as the combo index. A value past the
             // item count throws.
-            n = (UInt16)(res[3] << 8 | res[4]);
-            this.comboBox_TmpEN.SelectedIndex = n;
+            this.comboBox_TmpEN.SelectedIndex = res[3] << 8 | res[4];
         }
 
 
@@ -668,10 +666,8 @@ namespace _645ClearE
 
         private void ShowTmpPL(byte[] res)
         {
-            UInt16 n;
             // Only the low data byte at offset 3 is used as the power-level index.
-            n = res[3];
-            this.comboBoxPL.SelectedIndex = n;
+            this.comboBoxPL.SelectedIndex = res[3];
         }
 
 
@@ -847,7 +843,7 @@ namespace _645ClearE
             byte[] packet = new byte[8];
             byte[] responsepacket = new byte[7];
             packet[0] = Convert.ToByte(Parameters.Address);//地址
-            packet[1] = 3; //读
+            packet[1] = (byte)FuncCode.READ_CONF; //读
             packet[2] = 0x90;
             packet[3] = 0x07;
             packet[4] = 0x00;//字节数 高字节
@@ -927,7 +923,7 @@ namespace _645ClearE
             byte[] packet = new byte[11];
             byte[] responsepacket = new byte[8];
             packet[0] = Convert.ToByte(Parameters.Address);//地址
-            packet[1] = 16; //写
+            packet[1] = (byte)FuncCode.WRITE_CONF; //写
             packet[2] = 0x90;
             packet[3] = 0x07;
             packet[4] = 0x00;
@@ -1003,7 +999,7 @@ namespace _645ClearE
             // channel.
             byte[] responsepacket = new byte[19];
             packet[0] = Convert.ToByte(Parameters.Address);//地址
-            packet[1] = 3; //读
+            packet[1] = (byte)FuncCode.READ_CONF; //读
             packet[2] = 0x90;
             packet[3] = 0x02;
             packet[4] = 0x00;
@@ -1079,7 +1075,7 @@ namespace _645ClearE
             byte[] packet = new byte[13];
             byte[] responsepacket = new byte[8];
             packet[0] = Convert.ToByte(Parameters.Address);//地址
-            packet[1] = 16; //写
+            packet[1] = (byte)FuncCode.WRITE_CONF; //写
             packet[2] = 0x90;
             packet[3] = 0x02;
             packet[4] = 0x00;
@@ -1131,7 +1127,7 @@ namespace _645ClearE
             // units of 10. For example, 1500 in the text box becomes 150, which is bytes 0x00
             // 0x96.
             packet[0] = System.Convert.ToByte(Parameters.Address);
-            packet[1] = 16;
+            packet[1] = (byte)FuncCode.WRITE_CONF;
             packet[2] = 0x90;
             packet[3] = 0x08;
             packet[4] = 0x00;
@@ -1208,7 +1204,7 @@ namespace _645ClearE
             byte[] packet = new byte[11];
             byte[] responsepacket = new byte[8];
             packet[0] = Convert.ToByte(Parameters.Address);//地址
-            packet[1] = 16; //写
+            packet[1] = (byte)FuncCode.WRITE_CONF; //写
             packet[2] = 0x90;
             packet[3] = 0x09;
             packet[4] = 0x00;
@@ -1282,7 +1278,7 @@ namespace _645ClearE
             byte[] packet = new byte[8];
             byte[] responsepacket = new byte[7];
             packet[0] = Convert.ToByte(Parameters.Address);//地址
-            packet[1] = 3; //读
+            packet[1] = (byte)FuncCode.READ_CONF; //读
             packet[2] = 0x90;
             packet[3] = 0x09;
             packet[4] = 0x00;//字节数 高字节
@@ -1390,10 +1386,9 @@ namespace _645ClearE
             // 19.
             byte[] response = new byte[19];//兼容AEW98
             byte[] crc = new byte[2];
-            String SNBuff = null;
             written[0] = Convert.ToByte(Parameters.Address);//地址
 
-            written[1] = 0x03; //读
+            written[1] = (byte)FuncCode.READ_CONF; //读
             written[2] = 0x01;
             written[3] = 0xC1;
             written[4] = 0x00;//字节数 高字节
@@ -1467,10 +1462,9 @@ namespace _645ClearE
         {
             
 
-            Int32 n = this.序列号BCD.TextLength;
             // Only a minimum of 14 characters is enforced. Anything shorter is rejected here,
             // before any port traffic.
-            if (n < 14)
+            if (this.序列号BCD.TextLength < 14)
             {
                 MessageBox.Show("不足14位，请输入完整序列号！");
                 return;
@@ -1496,12 +1490,11 @@ namespace _645ClearE
             byte[] written = new byte[23];
             byte[] response = new byte[8];
 
-            byte[] SNstr = new byte[14];
 
 
             written[0] = Convert.ToByte(Parameters.Address);//地址
 
-            written[1] = 0x10; //写
+            written[1] = (byte)FuncCode.WRITE_CONF; //写
             written[2] = 0x01;
             written[3] = 0xC1;
             written[4] = 0x00;
@@ -1509,10 +1502,9 @@ namespace _645ClearE
             written[6] = 0x0E;//字节数
 
 
-            string strBuff = Convert.ToString(this.序列号BCD.Text);
                         
             // Characters outside ASCII become '?' in the bytes sent.
-            byte[] data = System.Text.Encoding.ASCII.GetBytes(strBuff); 
+            byte[] data = System.Text.Encoding.ASCII.GetBytes(this.序列号BCD.Text);
             
             
             // Text longer than 14 characters writes past the data area into the CRC bytes, and
@@ -1588,7 +1580,7 @@ namespace _645ClearE
             byte[] packet = new byte[8];
             byte[] responsepacket = new byte[7];
             packet[0] = 0x00;//地址
-            packet[1] = 3; //读
+            packet[1] = (byte)FuncCode.READ_CONF; //读
             packet[2] = 0x00;
             packet[3] = 0x00;
             packet[4] = 0x00;//字节数 高字节
@@ -1650,7 +1642,7 @@ namespace _645ClearE
             byte[] packet = new byte[8];
             byte[] responsepacket = new byte[7];
             packet[0] = 0x00;//地址
-            packet[1] = 3; //读
+            packet[1] = (byte)FuncCode.READ_CONF; //读
             packet[2] = 0x90;
             packet[3] = 0x00;
             packet[4] = 0x00;//字节数 高字节

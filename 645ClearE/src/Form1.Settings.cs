@@ -169,7 +169,7 @@ namespace _645ClearE
             this.textBoxAddrToSet.Text = response[4].ToString();
             this.textBox1.Text= response[4].ToString();
 
-            this.comboBoxBaudToSet.SelectedIndex =(int)(response[6]-1);
+            this.comboBoxBaudToSet.SelectedIndex = response[6] - 1;
         }
 
         private void buttonReadZM_Click(object sender, EventArgs e)
@@ -220,7 +220,7 @@ namespace _645ClearE
         {
             // This reverses the +6 offset in GetZMToSet. A reply byte below 6, or beyond the list
             // length, gives an index that SelectedIndex rejects with an exception.
-            this.comboBoxChips.SelectedIndex = (int)(response[4]-6) ;
+            this.comboBoxChips.SelectedIndex = response[4] - 6;
             // The channel byte is used directly as the combo index, so the channel list order must
             // match the device's channel numbering starting at 0.
             this.comboBoxChnl.SelectedIndex = response[6];            
@@ -615,51 +615,51 @@ namespace _645ClearE
             UInt16 j = 0;
             UInt32 k = 0;
             // Two bytes, high byte first: response[3]=0x01 and response[4]=0x2C give 0x012C = 300.
-            j = (UInt16)((UInt16)(response[3] << 8) | response[4]);
+            j = (UInt16)((response[3] << 8) | response[4]);
             this.textBoxUn_Set.Text = j.ToString();
-            j = (UInt16)((UInt16)(response[5] << 8) | response[6]);
+            j = (UInt16)((response[5] << 8) | response[6]);
             this.textBoxIb_Set.Text = j.ToString();
-            j = (UInt16)((UInt16)(response[7] << 8) | response[8]);
+            j = (UInt16)((response[7] << 8) | response[8]);
             this.textBoxEC_Set.Text = j.ToString();
 
             // Each byte is shifted into place and OR-ed together, e.g. bytes 00 01 86 A0 give
             // 0x000186A0 = 100000. A byte at or above 0x80 shifted left by 24 yields a negative
             // int, but the cast to UInt32 keeps the same bit pattern.
-            k = (UInt32)((UInt32)(response[9] << 24) | (UInt32)(response[10] << 16) | (UInt32)(response[11] << 8) | response[12]);
+            k = (UInt32)(response[9] << 24) | (UInt32)(response[10] << 16) | (UInt32)(response[11] << 8) | response[12];
             this.textBoxUgainA.Text = k.ToString();
-            k = (UInt32)((UInt32)(response[13] << 24) | (UInt32)(response[14] << 16) | (UInt32)(response[15] << 8) | response[16]);
+            k = (UInt32)(response[13] << 24) | (UInt32)(response[14] << 16) | (UInt32)(response[15] << 8) | response[16];
             this.textBoxUgainB.Text = k.ToString();
-            k = (UInt32)((UInt32)(response[17] << 24) | (UInt32)(response[18] << 16) | (UInt32)(response[19] << 8) | response[20]);
+            k = (UInt32)(response[17] << 24) | (UInt32)(response[18] << 16) | (UInt32)(response[19] << 8) | response[20];
             this.textBoxUgainC.Text = k.ToString();
 
-            k = (UInt32)((UInt32)(response[21] << 24) | (UInt32)(response[22] << 16) | (UInt32)(response[23] << 8) | response[24]);
+            k = (UInt32)(response[21] << 24) | (UInt32)(response[22] << 16) | (UInt32)(response[23] << 8) | response[24];
             this.textBoxIgainA.Text = k.ToString();
-            k = (UInt32)((UInt32)(response[25] << 24) | (UInt32)(response[26] << 16) | (UInt32)(response[27] << 8) | response[28]);
+            k = (UInt32)(response[25] << 24) | (UInt32)(response[26] << 16) | (UInt32)(response[27] << 8) | response[28];
             this.textBoxIgainB.Text = k.ToString();
-            k = (UInt32)((UInt32)(response[29] << 24) | (UInt32)(response[30] << 16) | (UInt32)(response[31] << 8) | response[32]);
+            k = (UInt32)(response[29] << 24) | (UInt32)(response[30] << 16) | (UInt32)(response[31] << 8) | response[32];
             this.textBoxIgainC.Text = k.ToString();
-            k = (UInt32)((UInt32)(response[33] << 24) | (UInt32)(response[34] << 16) | (UInt32)(response[35] << 8) | response[36]);
+            k = (UInt32)(response[33] << 24) | (UInt32)(response[34] << 16) | (UInt32)(response[35] << 8) | response[36];
             this.textBoxIgainN.Text = k.ToString();
 
-            k = (UInt32)((UInt32)(response[37] << 24) | (UInt32)(response[38] << 16) | (UInt32)(response[39] << 8) | response[40]);
+            k = (UInt32)(response[37] << 24) | (UInt32)(response[38] << 16) | (UInt32)(response[39] << 8) | response[40];
             this.textBoxPgainA.Text = k.ToString();
-            k = (UInt32)((UInt32)(response[41] << 24) | (UInt32)(response[42] << 16) | (UInt32)(response[43] << 8) | response[44]);
+            k = (UInt32)(response[41] << 24) | (UInt32)(response[42] << 16) | (UInt32)(response[43] << 8) | response[44];
             this.textBoxPgainB.Text = k.ToString();
-            k = (UInt32)((UInt32)(response[45] << 24) | (UInt32)(response[46] << 16) | (UInt32)(response[47] << 8) | response[48]);
+            k = (UInt32)(response[45] << 24) | (UInt32)(response[46] << 16) | (UInt32)(response[47] << 8) | response[48];
             this.textBoxPgainC.Text = k.ToString();
 
-            k = (UInt32)((UInt32)(response[49] << 24) | (UInt32)(response[50] << 16) | (UInt32)(response[51] << 8) | response[52]);
+            k = (UInt32)(response[49] << 24) | (UInt32)(response[50] << 16) | (UInt32)(response[51] << 8) | response[52];
             this.textBoxPhA.Text = k.ToString();
-            k = (UInt32)((UInt32)(response[53] << 24) | (UInt32)(response[54] << 16) | (UInt32)(response[55] << 8) | response[56]);
+            k = (UInt32)(response[53] << 24) | (UInt32)(response[54] << 16) | (UInt32)(response[55] << 8) | response[56];
             this.textBoxPhB.Text = k.ToString();
-            k = (UInt32)((UInt32)(response[57] << 24) | (UInt32)(response[58] << 16) | (UInt32)(response[59] << 8) | response[60]);
+            k = (UInt32)(response[57] << 24) | (UInt32)(response[58] << 16) | (UInt32)(response[59] << 8) | response[60];
             this.textBoxPhC.Text = k.ToString();
 
-            k = (UInt32)((UInt32)(response[61] << 24) | (UInt32)(response[62] << 16) | (UInt32)(response[63] << 8) | response[64]);
+            k = (UInt32)(response[61] << 24) | (UInt32)(response[62] << 16) | (UInt32)(response[63] << 8) | response[64];
             this.textBoxHFConst.Text = k.ToString();
-            k = (UInt32)((UInt32)(response[65] << 24) | (UInt32)(response[66] << 16) | (UInt32)(response[67] << 8) | response[68]);
+            k = (UInt32)(response[65] << 24) | (UInt32)(response[66] << 16) | (UInt32)(response[67] << 8) | response[68];
             this.textBoxPstart.Text = k.ToString();
-            k = (UInt32)((UInt32)(response[69] << 24) | (UInt32)(response[70] << 16) | (UInt32)(response[71] << 8) | response[72]);
+            k = (UInt32)(response[69] << 24) | (UInt32)(response[70] << 16) | (UInt32)(response[71] << 8) | response[72];
             this.textBoxIstart.Text = k.ToString();
         }
 
