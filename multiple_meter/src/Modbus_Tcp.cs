@@ -128,10 +128,11 @@ namespace multiple_meter
         public ushort[] buffer_ARTU100_module_style = new ushort[12];
 
         /// <summary>
-        /// buf holds the IP address bytes. The socket is IPv4, so buf needs 4 bytes. Connect blocks
-        /// the caller. Any failure sets modbus_tcp_link_error, and then no poll thread is started.
+        /// ipBytes holds the IP address bytes. The socket is IPv4, so ipBytes needs 4 bytes. Connect
+        /// blocks the caller. Any failure sets modbus_tcp_link_error, and then no poll thread is
+        /// started.
         /// </summary>
-        public Modbus_Tcp(byte[] buf, int port)
+        public Modbus_Tcp(byte[] ipBytes, int port)
         {
             try
             {
@@ -139,7 +140,7 @@ namespace multiple_meter
                 sock = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
 
                 // 2. 创建一个包含目标主机IP和端口号的终结点
-                IPAddress ip = new IPAddress(buf);
+                IPAddress ip = new IPAddress(ipBytes);
                 EndPoint endPoint = new IPEndPoint(ip, port);
 
                 // 3. 连接到目标主机
@@ -211,11 +212,11 @@ namespace multiple_meter
             bytes[6] = TCPaddr;
             bytes[7] = 0x03;
             bytes[8] = (byte)(addr >> 8);
-            bytes[9] = (byte)addr; ;
+            bytes[9] = (byte)addr;
             bytes[10] = (byte)(num >> 8);
             bytes[11] = (byte)(num);
             byte[] bytesShort = SendReceive(bytes);
-            //此处添加不到9字节的接收回应返回空
+            //不到9+2*num字节的接收回应返回空
             if (bytesShort.Length < 9 + 2 * num)
             {
                 return new ushort[0];
@@ -286,7 +287,7 @@ namespace multiple_meter
             bytes[5] = (byte)(data.Length);
             for (int i = 0; i < data.Length; i++)
             {
-                bytes[6 + i] = (byte)(data[i]);
+                bytes[6 + i] = data[i];
             }
 
             byte[] modbus_tcp_ack = SendReceive(bytes);
@@ -313,7 +314,7 @@ namespace multiple_meter
                 {
                     throw new Exception("未能正确发送命令！");
                 }
-                byte[] buffer2 = new byte[1024];
+                byte[] replyBuffer = new byte[1024];
                 // 50 checks at 100 ms intervals give a reply timeout of about 5 s.
                 for (int i = 0; i < 50; i++)
                 {
@@ -330,14 +331,13 @@ namespace multiple_meter
                 }
                 // A single Receive of at most 1024 bytes. Bytes that arrive after it stay queued
                 // until the next call drains them.
-                int length = sock.Receive(buffer2);
+                int length = sock.Receive(replyBuffer);
                 List<byte> list = new List<byte>();
                 for (int j = 0; j < length; j++)
                 {
-                    list.Add(buffer2[j]);
+                    list.Add(replyBuffer[j]);
                 }
-                byte[] array = list.ToArray();
-                return array;
+                return list.ToArray();
             }
             finally
             {
@@ -358,166 +358,165 @@ namespace multiple_meter
 
         /// <summary>
         /// Background poll loop that never exits. Each pass reads one register block, copies it
-        /// into its buffer and moves modelx to the next block of the current group. Every group
+        /// into its buffer and moves read_num to the next block of the current group. Every group
         /// ends with a read of 0x2000 into buffer_ARTU100_module_style and then starts over. It
         /// polls only while TCPIsSingleSet is false.
         /// </summary>
         private void RunReceive_ARTU100()
         {
-            int modelx = 0;
+            int read_num = 0;
             while (true)
             {
                 try
                 {
-                    byte addr = this.TCPaddr;
                     if (!this.TCPIsSingleSet)
                     {
-                        int Nub = 0;
+                        int num = 0;
                         UInt16 startaddr = 0;
                         if (this.switch_read == true)
                         {
-                            // 根据左侧菜单选中的项目，控制modelx变量，以和DI、AI等七种类型的数据对应
+                            // 根据左侧菜单选中的项目，控制read_num变量，以和DI、AI等七种类型的数据对应
                             if (this.sel_num == 0)
                             {
-                                modelx = 0;
+                                read_num = 0;
                             }
                             else if (this.sel_num == 1)
                             {
-                                modelx = 16;
+                                read_num = 16;
                             }
                             else if (this.sel_num == 2)
                             {
-                                modelx = 32;
+                                read_num = 32;
                             }
                             else if (this.sel_num == 4)
                             {
-                                modelx = 48;
+                                read_num = 48;
                             }
                             else if (this.sel_num == 3)
                             {
-                                modelx = 64;
+                                read_num = 64;
                             }
                             else if (this.sel_num == 5)
                             {
-                                modelx = 80;
+                                read_num = 80;
                             }
                             else if (this.sel_num == 6)
                             {
-                                modelx = 80;
+                                read_num = 80;
                             }
                             else if(this.sel_num == 7)
                             {
-                                modelx = 80;
+                                read_num = 80;
                             }
                             else if (this.sel_num == 8)
                             {
-                                modelx = 96;
+                                read_num = 96;
                             }
                             else if (this.sel_num == 9)
                             {
-                                modelx = 112;
+                                read_num = 112;
                             }
                             // switch_read is one-shot. Setting it makes the next pass pick its
                             // group from sel_num; a sel_num without a branch keeps the current
                             // group.
                             this.switch_read = false;
                         }
-                        // modelx is 16 × group plus the step within the group. For example, 48 is
+                        // read_num is 16 × group plus the step within the group. For example, 48 is
                         // AI values, 49 AI settings, 50 AI calibration and 51 module style.
-                        switch (modelx)
+                        switch (read_num)
                         {
                             case 0:
                                 // Group 0 reads only 8 of the 12 module style registers and stays
                                 // on this block.
                                 startaddr = 0x2000;
-                                Nub = 8;
+                                num = 8;
                                 break;
                             case 16:
                                 startaddr = 0x5000;
-                                Nub = 3;
+                                num = 3;
                                 break;
                             case 17:
                                 startaddr = 0x5300 + 0x10 * 0;
-                                Nub = 12 + 32;
+                                num = 12 + 32;
                                 break;
                             case 18:
                                 startaddr = 0x2000;
-                                Nub = 12;
+                                num = 12;
                                 break;
                             case 32:
                                 startaddr = 0x5010;
-                                Nub = 6;
+                                num = 6;
                                 break;
                             case 33:
                                 startaddr = 0x5020;
-                                Nub = 64;
+                                num = 64;
                                 break;
                             case 34:
                                 startaddr = 0x501A;
-                                Nub = 1;
+                                num = 1;
                                 break;
                             case 35:
                                 startaddr = 0x5100 + 0X10 * 0;
-                                Nub = 32;
+                                num = 32;
                                 break;
                             case 36:
                                 startaddr = 0x5200 + 0X10 * 0;
-                                Nub = 32;
+                                num = 32;
                                 break;
                             case 37:
                                 startaddr = 0x2000;
-                                Nub = 12;
+                                num = 12;
                                 break;
                             case 48:
                                 startaddr = 0x5080;
-                                Nub = 32;
+                                num = 32;
                                 break;
                             case 49:
                                 startaddr = 0x5500;
-                                Nub = 96;
+                                num = 96;
                                 break;
                             case 50:
                                 startaddr = 0x50C0;
-                                Nub = 32;
+                                num = 32;
                                 break;
                             case 51:
                                 startaddr = 0x2000;
-                                Nub = 12;
+                                num = 12;
                                 break;
                             case 64:
                                 startaddr = 0x50B0;
-                                Nub = 12;
+                                num = 12;
                                 break;
                             case 65:
                                 startaddr = 0x5400;
-                                Nub = 36;
+                                num = 36;
                                 break;
                             case 66:
-                                Nub = 12;
+                                num = 12;
                                 startaddr = 0x2000;
                                 break;
                             case 80:
                                 startaddr = 0X1000;
-                                Nub = 7;
+                                num = 7;
                                 break;
                             case 81:
                                 startaddr = 0X102C;
-                                Nub = 3;
+                                num = 3;
                                 break;
                             case 82:
                                 startaddr = 0X1450;
-                                Nub = 9;
+                                num = 9;
                                 break;
                             case 83:
-                                Nub = 12;
+                                num = 12;
                                 startaddr = 0x2000;
                                 break;
                             case 96:
                                 startaddr = 0XFF00;
-                                Nub = 40;
+                                num = 40;
                                 break;
                             case 97:
-                                Nub = 12;
+                                num = 12;
                                 startaddr = 0x2000;
                                 break;
                             case 112:
@@ -525,158 +524,157 @@ namespace multiple_meter
                                 // gives 0xD02E. From record_num 535 up, the sum passes 0xFFFF and
                                 // the cast wraps it.
                                 startaddr = (UInt16)(0xD000 + 23 * this.record_num);
-                                Nub = 23;
+                                num = 23;
                                 break;
                             case 113:
-                                Nub = 1;
+                                num = 1;
                                 startaddr = 0xD970;
                                 break;
                             case 114:
-                                Nub = 12;
+                                num = 12;
                                 startaddr = 0x2000;
                                 break;
                         }
 
-                        ushort[] receive = new ushort[Nub];
                         // On a timeout or short reply TcpReceive returns an empty array, so the
                         // copy below throws IndexOutOfRangeException. The catch swallows it and
-                        // modelx is not advanced, so the same block is read again on the next
+                        // read_num is not advanced, so the same block is read again on the next
                         // pass.
-                        receive = TcpReceive(startaddr, Nub);
+                        ushort[] receive = TcpReceive(startaddr, num);
 
-                        // Destination buffers are sized to match Nub for each block, so the copies
+                        // Destination buffers are sized to match num for each block, so the copies
                         // stay in range when the reply is complete.
-                        switch (modelx)
+                        switch (read_num)
                         {
                             case 0:
-                                for (int i = 0; i < Nub; i++)
+                                for (int i = 0; i < num; i++)
                                     buffer_ARTU100_module_style[i] = receive[i];
-                                modelx = 0;
+                                read_num = 0;
                                 break;
                             case 16:
-                                for (int i = 0; i < Nub; i++)
+                                for (int i = 0; i < num; i++)
                                     buffer_ARTU100_DO_statue[i] = receive[i];
-                                modelx = 17;
+                                read_num = 17;
                                 break;
                             case 17:
-                                for (int i = 0; i < Nub; i++)
+                                for (int i = 0; i < num; i++)
                                     buffer_ARTU100_DO_continue_time[i] = receive[i];
-                                modelx = 18;
+                                read_num = 18;
                                 break;
                             case 18:
-                                for (int i = 0; i < Nub; i++)
+                                for (int i = 0; i < num; i++)
                                     buffer_ARTU100_module_style[i] = receive[i];
-                                modelx = 16;
+                                read_num = 16;
                                 break;
                             case 32:
-                                for (int i = 0; i < Nub; i++)
+                                for (int i = 0; i < num; i++)
                                     buffer_ARTU100_DI_statue[i] = receive[i];
-                                modelx = 33;
+                                read_num = 33;
                                 break;
                             case 33:
-                                for (int i = 0; i < Nub; i++)
+                                for (int i = 0; i < num; i++)
                                     buffer_ARTU100_DI_Input_1[i] = receive[i];
-                                modelx = 34;
+                                read_num = 34;
                                 break;
                             case 34:
-                                for (int i = 0; i < Nub; i++)
+                                for (int i = 0; i < num; i++)
                                     buffer_ARTU100_DI_other[i] = receive[i];
-                                modelx = 35;
+                                read_num = 35;
                                 break;
                             case 35:
-                                for (int i = 0; i < Nub; i++)
+                                for (int i = 0; i < num; i++)
                                     buffer_ARTU100_DI_Shake_off_1[i] = receive[i];
-                                modelx = 36;
+                                read_num = 36;
                                 break;
                             case 36:
-                                for (int i = 0; i < Nub; i++)
+                                for (int i = 0; i < num; i++)
                                     buffer_ARTU100_DI_Shake_off_2[i] = receive[i];
-                                modelx = 37;
+                                read_num = 37;
                                 break;
                             case 37:
-                                for (int i = 0; i < Nub; i++)
+                                for (int i = 0; i < num; i++)
                                     buffer_ARTU100_module_style[i] = receive[i];
-                                modelx = 32;
+                                read_num = 32;
                                 break;
                             case 48:
-                                for (int i = 0; i < Nub; i++)
+                                for (int i = 0; i < num; i++)
                                     buffer_ARTU100_AI[i] = receive[i];
-                                modelx = 49;
+                                read_num = 49;
                                 break;
                             case 49:
-                                for (int i = 0; i < Nub; i++)
+                                for (int i = 0; i < num; i++)
                                     buffer_ARTU100_AI_set[i] = receive[i];
-                                modelx = 50;
+                                read_num = 50;
                                 break;
                             case 50:
-                                for (int i = 0; i < Nub; i++)
+                                for (int i = 0; i < num; i++)
                                     buffer_ARTU100_AI_Fact[i] = receive[i];
-                                modelx = 51;
+                                read_num = 51;
                                 break;
                             case 51:
-                                for (int i = 0; i < Nub; i++)
+                                for (int i = 0; i < num; i++)
                                     buffer_ARTU100_module_style[i] = receive[i];
-                                modelx = 48;
+                                read_num = 48;
                                 break;
                             case 64:
-                                for (int i = 0; i < Nub; i++)
+                                for (int i = 0; i < num; i++)
                                     buffer_ARTU100_AO[i] = receive[i];
-                                modelx = 65;
+                                read_num = 65;
                                 break;
                             case 65:
-                                for (int i = 0; i < Nub; i++)
+                                for (int i = 0; i < num; i++)
                                     buffer_ARTU100_AO_set[i] = receive[i];
-                                modelx = 66;
+                                read_num = 66;
                                 break;
                             case 66:
-                                for (int i = 0; i < Nub; i++)
+                                for (int i = 0; i < num; i++)
                                     buffer_ARTU100_module_style[i] = receive[i];
-                                modelx = 64;
+                                read_num = 64;
                                 break;
                             case 80:
-                                for (int i = 0; i < Nub; i++)
+                                for (int i = 0; i < num; i++)
                                     buffer_ARTU100_tran[i] = receive[i];
-                                modelx = 81;
+                                read_num = 81;
                                 break;
                             case 81:
-                                for (int i = 0; i < Nub; i++)
+                                for (int i = 0; i < num; i++)
                                     buffer_ARTU100_time[i] = receive[i];
-                                modelx = 82;
+                                read_num = 82;
                                 break;
                             case 82:
-                                for (int i = 0; i < Nub; i++)
+                                for (int i = 0; i < num; i++)
                                     buffer_ARTU100_internet[i] = receive[i];
-                                modelx = 83;
+                                read_num = 83;
                                 break;
                             case 83:
-                                for (int i = 0; i < Nub; i++)
+                                for (int i = 0; i < num; i++)
                                     buffer_ARTU100_module_style[i] = receive[i];
-                                modelx = 80;
+                                read_num = 80;
                                 break;
                             case 96:
-                                for (int i = 0; i < Nub; i++)
+                                for (int i = 0; i < num; i++)
                                     buffer_ARTU100_debug_info[i] = receive[i];
-                                modelx = 97;
+                                read_num = 97;
                                 break;
                             case 97:
-                                for (int i = 0; i < Nub; i++)
+                                for (int i = 0; i < num; i++)
                                     buffer_ARTU100_module_style[i] = receive[i];
-                                modelx = 96;
+                                read_num = 96;
                                 break;
                             case 112:
-                                for (int i = 0; i < Nub; i++)
+                                for (int i = 0; i < num; i++)
                                     buffer_ARTU100_Event_record[i] = receive[i];
-                                modelx = 113;
+                                read_num = 113;
                                 break;
                             case 113:
-                                for (int i = 0; i < Nub; i++)
+                                for (int i = 0; i < num; i++)
                                     buffer_ARTU100_Event_record_count[i] = receive[i];
-                                modelx = 114;
+                                read_num = 114;
                                 break;
                             case 114:
-                                for (int i = 0; i < Nub; i++)
+                                for (int i = 0; i < num; i++)
                                     buffer_ARTU100_module_style[i] = receive[i];
-                                modelx = 112;
+                                read_num = 112;
                                 break;
                         }
                     }
