@@ -185,37 +185,37 @@ namespace multiple_meter
             switch (Meter_style)
             {
                 case 1:
-                    threadR = new Thread(new ThreadStart(RunReceive_APM)); ;
+                    threadR = new Thread(new ThreadStart(RunReceive_APM));
                     break;
                 case 2:
-                    threadR = new Thread(new ThreadStart(RunReceive_ADL200)); ;
+                    threadR = new Thread(new ThreadStart(RunReceive_ADL200));
                     break;
                 case 3:
-                    threadR = new Thread(new ThreadStart(RunReceive_ADL400)); ;
+                    threadR = new Thread(new ThreadStart(RunReceive_ADL400));
                     break;
                 case 4:
-                    threadR = new Thread(new ThreadStart(RunReceive_AMC_1)); ;
+                    threadR = new Thread(new ThreadStart(RunReceive_AMC_1));
                     break;
                 case 5:
-                    threadR = new Thread(new ThreadStart(RunReceive_ARTU100)); ;
+                    threadR = new Thread(new ThreadStart(RunReceive_ARTU100));
                     break;
                 case 6:
-                    threadR = new Thread(new ThreadStart(RunReceive_AGF_AE_S)); ;
+                    threadR = new Thread(new ThreadStart(RunReceive_AGF_AE_S));
                     break;
                 case 7:
-                    threadR = new Thread(new ThreadStart(RunReceive_AGF_AE_D)); ;
+                    threadR = new Thread(new ThreadStart(RunReceive_AGF_AE_D));
                     break;
                 case 8:
-                    threadR = new Thread(new ThreadStart(RunReceive_AMC_FDK)); ;
+                    threadR = new Thread(new ThreadStart(RunReceive_AMC_FDK));
                     break;
                 case 9:
-                    threadR = new Thread(new ThreadStart(RunReceive_AMC_FAK)); ;
+                    threadR = new Thread(new ThreadStart(RunReceive_AMC_FAK));
                     break;
                 case 10:
-                    threadR = new Thread(new ThreadStart(RunReceive_AMC_ZA)); ;
+                    threadR = new Thread(new ThreadStart(RunReceive_AMC_ZA));
                     break;
                 case 11:
-                    threadR = new Thread(new ThreadStart(RunReceive_AMC_MAH)); ;
+                    threadR = new Thread(new ThreadStart(RunReceive_AMC_MAH));
                     break;
             }
             
@@ -310,12 +310,12 @@ namespace multiple_meter
             return true;
         }
         /// <summary>
-        /// Writes numberTowrite registers from values, starting at registerAddr on the station in
+        /// Writes numberToWrite registers from values, starting at registerAddr on the station in
         /// addr. It returns mb.Write's result.
         /// </summary>
-        public bool Mb_write(byte deviceAddr, ushort registerAddr, ushort numberTowrite, ushort[] values)
+        public bool Mb_write(byte deviceAddr, ushort registerAddr, ushort numberToWrite, ushort[] values)
         {
-            if (mb.Write(addr, registerAddr, numberTowrite, values))
+            if (mb.Write(addr, registerAddr, numberToWrite, values))
                 return true;
             else
                 return false;

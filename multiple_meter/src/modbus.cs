@@ -25,7 +25,7 @@ namespace multiple_meter
         /// </summary>
         public modbus()
         {
-            // The handler only raises a flag. The bytes are read later by GetReceivedDate on the
+            // The handler only raises a flag. The bytes are read later by GetReceivedData on the
             // caller's thread.
             sp.DataReceived += new SerialDataReceivedEventHandler(sp_DataReceived);
         }
@@ -37,17 +37,17 @@ namespace multiple_meter
             Isreceived = true;                      //接受到数据        
         }
         #region APM串口参数设置
-        public bool Open_APM(string protName, int bauRate, int Paritynum)
+        public bool Open_APM(string portName, int baudRate, int paritynum)
         {
 
             // PortName cannot be changed while the port is open, so any earlier session is closed
             // first.
             if (sp.IsOpen) sp.Close();
-            sp.PortName = protName;
-            sp.BaudRate = bauRate;
+            sp.PortName = portName;
+            sp.BaudRate = baudRate;
             // The APM index sets parity and stop bits together: 0 is 8N1, 1 is 8N2, 2 is 8O1, 3 is
             // 8E1. Any other value sets no parity and leaves StopBits as the port last had it.
-            switch (Paritynum)
+            switch (paritynum)
             {
                 case 0: { sp.Parity = Parity.None; sp.StopBits = StopBits.One; break; }
                 case 1: { sp.Parity = Parity.None; sp.StopBits = StopBits.Two; break; }
@@ -56,7 +56,7 @@ namespace multiple_meter
                 default: { sp.Parity = Parity.None; break; }
             }
             sp.DataBits = 8;
-            // Bounds each ReadByte in GetReceivedDate. A timeout there throws and is reported
+            // Bounds each ReadByte in GetReceivedData. A timeout there throws and is reported
             // through SpStatus.
             sp.ReadTimeout = 1000;                                                    //设置超时读取时间
             try
@@ -72,15 +72,15 @@ namespace multiple_meter
         }
         #endregion
         #region 串口参数设置
-        public bool Open(string protName, int bauRate, int Paritynum)
+        public bool Open(string portName, int baudRate, int paritynum)
         {
 
             if (sp.IsOpen) sp.Close();
-            sp.PortName = protName;
-            sp.BaudRate = bauRate;
+            sp.PortName = portName;
+            sp.BaudRate = baudRate;
             // The mapping here is 0 none, 1 even, 2 odd, 3 mark. This differs from Open_AMC, so
             // callers must pass the index that matches the method they call.
-            switch (Paritynum)
+            switch (paritynum)
             {
                 case 0: { sp.Parity = Parity.None; break; }
                 case 1: { sp.Parity = Parity.Even; break; }
@@ -104,14 +104,14 @@ namespace multiple_meter
         }
         #endregion
         #region AMC串口参数设置
-        public bool Open_AMC(string protName, int bauRate, int Paritynum)
+        public bool Open_AMC(string portName, int baudRate, int paritynum)
         {
 
             if (sp.IsOpen) sp.Close();
-            sp.PortName = protName;
-            sp.BaudRate = bauRate;
+            sp.PortName = portName;
+            sp.BaudRate = baudRate;
             // AMC swaps odd and even relative to Open: 0 none, 1 odd, 2 even.
-            switch (Paritynum)
+            switch (paritynum)
             {
                 case 0: { sp.Parity = Parity.None; break; }
                 case 1: { sp.Parity = Parity.Odd; break; }
@@ -134,13 +134,13 @@ namespace multiple_meter
         }
         #endregion
         #region ADL400串口参数设计
-        public bool Open_ADL400(string protName, int bauRate, int Paritynum, int stopbit)
+        public bool Open_ADL400(string portName, int baudRate, int paritynum, int stopbit)
         {
 
             if (sp.IsOpen) sp.Close();
-            sp.PortName = protName;
-            sp.BaudRate = bauRate;
-            switch (Paritynum)
+            sp.PortName = portName;
+            sp.BaudRate = baudRate;
+            switch (paritynum)
             {
                 case 0: { sp.Parity = Parity.None; break; }
                 case 1: { sp.Parity = Parity.Even; break; }
@@ -195,16 +195,16 @@ namespace multiple_meter
         #region private方法:获取CRC校验码，创建发送数据，读取接受数据，检查CRC校验码
         #region GetCRC:获得CRC校验码
         /// 获得CRC校验码
-        private void GetCRC(ref byte[] CRC, byte[] sendDate)
+        private void GetCRC(ref byte[] CRC, byte[] sendData)
         {
             byte CRCHigh;
             // Modbus CRC-16, starting at 0xFFFF with the reflected polynomial 0xA001. It covers
             // every byte except the last two, so the array must already reserve two trailing slots
             // for the CRC itself.
             ushort tempCRC = 0xFFFF;
-            for (int i = 0; i < sendDate.Length - 2; i++)
+            for (int i = 0; i < sendData.Length - 2; i++)
             {
-                tempCRC ^= sendDate[i];
+                tempCRC ^= sendData[i];
                 for (int j = 0; j < 8; j++)
                 {
                     CRCHigh = (byte)(tempCRC & 0x01);
@@ -225,40 +225,40 @@ namespace multiple_meter
         /// in the final two bytes. Bytes in between are left untouched, so any payload must be
         /// written before this call or the CRC will not cover it.
         /// </summary>
-        private void BuildSendDate(ref byte[] sendDate, byte deviceAddr, byte Funcode, ushort registerAddr, ushort numberOfRegister)
+        private void BuildSendData(ref byte[] sendData, byte deviceAddr, byte Funcode, ushort registerAddr, ushort numberOfRegister)
         {
             byte[] crc = new byte[2];
-            sendDate[0] = deviceAddr;
-            sendDate[1] = Funcode;
-            sendDate[2] = (byte)(registerAddr >> 8);
-            sendDate[3] = (byte)registerAddr;
-            sendDate[4] = (byte)(numberOfRegister >> 8);
-            sendDate[5] = (byte)numberOfRegister;
-            GetCRC(ref crc, sendDate);                      //获得CRC校验码
-            sendDate[sendDate.Length - 2] = crc[0];         //添加CRC校验码
-            sendDate[sendDate.Length - 1] = crc[1];
+            sendData[0] = deviceAddr;
+            sendData[1] = Funcode;
+            sendData[2] = (byte)(registerAddr >> 8);
+            sendData[3] = (byte)registerAddr;
+            sendData[4] = (byte)(numberOfRegister >> 8);
+            sendData[5] = (byte)numberOfRegister;
+            GetCRC(ref crc, sendData);                      //获得CRC校验码
+            sendData[sendData.Length - 2] = crc[0];         //添加CRC校验码
+            sendData[sendData.Length - 1] = crc[1];
         }
         #endregion
 
-        #region GetReceivedDate:读取返回数据
-        private void GetReceivedDate(ref byte[] receivedDate)
+        #region GetReceivedData:读取返回数据
+        private void GetReceivedData(ref byte[] receivedData)
         {
             // Reads exactly the array length, each byte bounded by ReadTimeout, so the caller's
             // array size decides how many bytes are consumed.
-            for (int i = 0; i < receivedDate.Length; i++)
-                receivedDate[i] = (byte)sp.ReadByte();
+            for (int i = 0; i < receivedData.Length; i++)
+                receivedData[i] = (byte)sp.ReadByte();
         }
         #endregion
 
-        #region CheckDate:检查CRC校验码
-        private bool Checkcrc(byte[] receivdData)
+        #region CheckData:检查CRC校验码
+        private bool Checkcrc(byte[] receivedData)
         {
             byte[] crc = new byte[2];
             // Recomputes over all but the last two bytes and compares the result with the received
             // low/high pair.
-            GetCRC(ref crc, receivdData);
+            GetCRC(ref crc, receivedData);
             //如果校验码与接受到的校验码一致，返回true
-            if ((crc[0] == receivdData[receivdData.Length - 2]) && (crc[1] == receivdData[receivdData.Length - 1]))
+            if ((crc[0] == receivedData[receivedData.Length - 2]) && (crc[1] == receivedData[receivedData.Length - 1]))
                 return true;
             else
                 return false;
@@ -287,10 +287,10 @@ namespace multiple_meter
                 sp.DiscardInBuffer();                       //清接收缓冲区
                 sp.DiscardOutBuffer();                      //清发送缓冲区
 
-                BuildSendDate(ref sendData, deviceAddr, FunRead, registerAddr, numberToRead);          //创建发送数据集
+                BuildSendData(ref sendData, deviceAddr, FunRead, registerAddr, numberToRead);          //创建发送数据集
                 try
                 {
-                    sp.Write(sendData, 0, 8);                               //向串口写入数据
+                    sp.Write(sendData, 0, sendData.Length);                             //向串口写入数据
 
                     // Polls the flag on the calling thread until the event arrives or 1500 ms
                     // pass.
@@ -306,7 +306,7 @@ namespace multiple_meter
                     }
                     // Cleared before reading so the next request waits for its own event.
                     Isreceived = false;
-                    GetReceivedDate(ref receivedData);                      //如果没有超时，获取串口返回数据
+                    GetReceivedData(ref receivedData);                      //如果没有超时，获取串口返回数据
                 }
                 catch (Exception ex)
                 {
@@ -355,10 +355,10 @@ namespace multiple_meter
                 // Function 0x02 counts inputs in bits, so 16 are requested per word. The reply is
                 // still sized and unpacked as numberToRead 16-bit words: 2 words ask for 32 inputs
                 // and expect 5 + 4 = 9 bytes.
-                BuildSendDate(ref sendData, deviceAddr, FunReadDI, registerAddr, (ushort)(numberToRead * 16));          //创建发送数据集
+                BuildSendData(ref sendData, deviceAddr, FunReadDI, registerAddr, (ushort)(numberToRead * 16));          //创建发送数据集
                 try
                 {
-                    sp.Write(sendData, 0, 8);                               //向串口写入数据
+                    sp.Write(sendData, 0, sendData.Length);                             //向串口写入数据
 
                     EndTime = DateTime.Now.AddMilliseconds(1500);//加入超时处理     等待DataReceived事件产生，超过预定时间则退出
                     while (Isreceived == false)//没有接收到数据
@@ -371,7 +371,7 @@ namespace multiple_meter
 
                     }
                     Isreceived = false;
-                    GetReceivedDate(ref receivedData);                      //如果没有超时，获取串口返回数据
+                    GetReceivedData(ref receivedData);                      //如果没有超时，获取串口返回数据
                 }
                 catch (Exception ex)
                 {
@@ -417,13 +417,13 @@ namespace multiple_meter
                 sp.ReceivedBytesThreshold = receivedData.Length;//每收到八个字节触发一次DataReceived事件
                 sendData[6] = (byte)(2 * numberToWrite);
 
-                // Payload goes in before BuildSendDate so the CRC computed there covers it.
+                // Payload goes in before BuildSendData so the CRC computed there covers it.
                 for (int i = 0; i < numberToWrite; i++)
                 {
                     sendData[7 + 2 * i] = (byte)(values[i] >> 8);
                     sendData[8 + 2 * i] = (byte)values[i];
                 }
-                BuildSendDate(ref sendData, deviceAddr, FunWrite, registerAddr, numberToWrite);			//创建发送数据集
+                BuildSendData(ref sendData, deviceAddr, FunWrite, registerAddr, numberToWrite);			//创建发送数据集
                 try
                 {
                     sp.Write(sendData, 0, sendData.Length);//向串口写入数据
@@ -440,7 +440,7 @@ namespace multiple_meter
 
                     }
                     Isreceived = false;
-                    GetReceivedDate(ref receivedData);                      //如果没有超时，获取串口返回数据
+                    GetReceivedData(ref receivedData);                      //如果没有超时，获取串口返回数据
                 }
                 catch (Exception ex)
                 {
@@ -500,7 +500,7 @@ namespace multiple_meter
 
                     }
                     Isreceived = false;
-                    GetReceivedDate(ref receivedData);                      //如果没有超时，获取串口返回数据
+                    GetReceivedData(ref receivedData);                      //如果没有超时，获取串口返回数据
                 }
                 catch (Exception ex)
                 {
@@ -565,7 +565,7 @@ namespace multiple_meter
 
                     }
                     Isreceived = false;
-                    GetReceivedDate(ref receivedData);                      //如果没有超时，获取串口返回数据
+                    GetReceivedData(ref receivedData);                      //如果没有超时，获取串口返回数据
                 }
                 catch (Exception ex)
                 {
@@ -628,7 +628,7 @@ namespace multiple_meter
 
                         }
                         Isreceived = false;
-                        GetReceivedDate(ref receivedData);                      //如果没有超时，获取串口返回数据
+                        GetReceivedData(ref receivedData);                      //如果没有超时，获取串口返回数据
                     }
                     catch (Exception ex)
                     {
