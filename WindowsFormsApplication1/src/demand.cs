@@ -652,10 +652,10 @@ namespace WindowsFormsApplication1
             dataGridView6.Rows[index++].Cells[4].Value = str1 + "/" + str2 + "/" + str3 + "   " + str4 + ":" + str5 + ":" + str6;
             // The present demand block: its length has to stay at 2 x 28 = 56, one register pair
             // per grid row. A shorter array throws IndexOutOfRangeException on the last rows.
-            UInt16[] buffer1 = _Thread_DE.buffer_read_4;
+            UInt16[] buffer1 = new UInt16[56];
             //索引
             index = 0;
-            buffer = _Thread_DE.buffer_read_4;
+            buffer1 = _Thread_DE.buffer_read_4;
             int j = 0;
             // Each row of the present-demand column takes two consecutive registers as one float,
             // with no timestamp. The 28 rows consume indexes 0 to 55, which is exactly the 56
